@@ -1,0 +1,50 @@
+using Android.App;
+using Android.Content;
+using Android.Views;
+
+namespace ZenroTra.Droid.Receivers
+{
+    [BroadcastReceiver]
+    [IntentFilter(new[] { Intent.ActionMediaButton })]
+    public class RemoteControlReceiver : BroadcastReceiver
+    {
+        public string ComponentName => Class.Name;
+
+        public override void OnReceive(Context context, Intent intent)
+        {
+            if (intent.Action != Intent.ActionMediaButton) return;
+
+            var keyEvent = (KeyEvent)intent.GetParcelableExtra(Intent.ExtraKeyEvent);
+            // Only key-down is handled, so one press acts once and not again on release.
+            if (keyEvent.Action != KeyEventActions.Down) return;
+
+            // This value is always overwritten by a matching case, or the method returns.
+            var action = "intentActionPLAY";
+
+            switch (keyEvent.KeyCode)
+            {
+                case Keycode.MediaPlay:
+                    action = "intentActionPLAY";
+                    break;
+                case Keycode.MediaPause:
+                    action = "intentActionPAUSE";
+                    break;
+                case Keycode.MediaStop:
+                    action = "intentActionSTOP";
+                    break;
+                // Play/pause toggle, headset hook, next, previous and every other key are ignored.
+                case Keycode.Headsethook:
+                case Keycode.MediaPlayPause:
+                case Keycode.MediaNext:
+                case Keycode.MediaPrevious:
+                default:
+                    return;
+            }
+
+            // The action is sent as an implicit service intent, so the service must filter on
+            // these exact action strings.
+            var binding = new Intent(action);
+            context.StartService(binding);
+        }
+    }
+}

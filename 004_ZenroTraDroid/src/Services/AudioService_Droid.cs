@@ -1,0 +1,436 @@
+using System;
+using System.Threading.Tasks;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using System.Reactive.Concurrency;
+
+using Reactive.Bindings;
+using Reactive.Bindings.Extensions;
+using Reactive.Bindings.Notifiers;
+
+using Android.Content;
+using Android.Content.PM;
+using Android.App;
+using Android.OS;
+using Java.Util.Concurrent;
+using ZenroTra.Core.Services;
+using ZenroTra.Core.Models;
+using ZenroTra.Droid.Audio;
+using Com.Google.Android.Exoplayer2.Upstream;
+using Xamarin.Forms;
+using ZenroTra.Core.Resources;
+using static ZenroTra.Core.Services.TrackingPageExtension;
+using Android.Support.V4.Media.Session;
+using Android.Content.Res;
+
+namespace ZenroTra.Droid.Services
+{
+    /// <summary>
+    /// Bridges the shared audio interface to the bound MediaServise, exposing its state as reactive
+    /// properties and sending analytics heartbeats.
+    /// </summary>
+    public class AudioService_Droid : Java.Lang.Object, IAudioService
+    {
+        public DateTimeOffset EndDateTime { get; set; }
+        public CompositeDisposable PlayerDisposable { get; private set; }
+
+        public Context applicationContext;
+        private Intent _mediaPlayerServiceIntent;
+        private MediaServiceConnection _mediaPlayerServiceConnection;
+        private bool isBound = false;
+
+        public MediaSessionManager SessionManager { get; set; }
+        public bool ManuallyPaused { get; set; }
+
+        private Media _media;
+        private DefaultBandwidthMeter _bandwidthMeter;
+
+        private DefaultBandwidthMeter BandwidthMeter
+        {
+            get => _bandwidthMeter ?? (_bandwidthMeter = new DefaultBandwidthMeter());
+        }
+        private MediaServiceBinder _binder = null;
+        private readonly IScheduledExecutorService _executorService = Executors.NewSingleThreadScheduledExecutor();
+        private IScheduledFuture _scheduledFuture;
+
+        public MediaServiceBinder Binder { get => _binder; }
+        public Android.Support.V4.Media.Session.MediaSessionCompat.Callback AlternateRemoteCallback { get; set; }
+
+        public ReactiveProperty<string> Title { get; set; } = new ReactiveProperty<string>();
+        public ReactiveProperty<string> SubTitle { get; set; } = new ReactiveProperty<string>();
+        public ReactiveProperty<AudioState> State { get; set; } = new ReactiveProperty<AudioState>(AudioState.READY);
+        public ReactiveProperty<AudioKind> Kind { get; set; } = new ReactiveProperty<AudioKind>(AudioKind.NONE);
+        public ReactiveProperty<TimeSpan> Position { get; set; } = new ReactiveProperty<TimeSpan>(TimeSpan.Zero);
+        public ReactiveProperty<TimeSpan> Duration { get; set; } = new ReactiveProperty<TimeSpan>(TimeSpan.Zero);
+        public ReactiveProperty<SupportLanguage> Language { get; set; } = new ReactiveProperty<SupportLanguage>();
+        public ReactiveProperty<string> Thumbnail { get; set; } = new ReactiveProperty<string>();
+
+        private BusyNotifier _notifier = new BusyNotifier();
+
+        public event StatusChangedEventHandler StatusChanged;
+
+        private INavigationService _navigation;
+        private IAnalyticsService _analytics;
+        private string _contentId;
+        private bool isSeekTo = false;
+
+        public AudioService_Droid(INavigationService navigation, IAnalyticsService analytics)
+        {
+            _navigation = navigation;
+            _analytics = analytics;
+
+            // Requires the Forms context to be a MainActivity; otherwise SessionManager is null
+            // and the subscription below throws.
+            SessionManager = (Xamarin.Forms.Forms.Context as MainActivity)?.MediaSessionManager;
+            applicationContext = Android.App.Application.Context;
+            _mediaPlayerServiceIntent = GetMediaServiceIntent();
+
+            _mediaPlayerServiceConnection = new MediaServiceConnection(this);
+            // Binding is asynchronous; _binder stays null until OnServiceConnected, which is why
+            // calls wait in BinderReady.
+            applicationContext.BindService(_mediaPlayerServiceIntent, _mediaPlayerServiceConnection, Bind.AutoCreate);
+
+            SessionManager.OnStatusChanged += (object sender, int i) =>
+            {
+                this.State.Value = GetStatusByCompatValue(i);
+            };
+            SessionManager.OnNotificationActionFired += HandleNotificationActions;
+
+            this.StatusChanged += (sender, args) =>
+            {
+                OnPlayingHandler(args);
+            };
+
+            PlayerDisposable = new CompositeDisposable();
+            SetUpAutoStop();
+
+            State.Where(state => state == AudioState.ERROR)
+                .Subscribe(async _ =>
+                {
+                    // BusyNotifier keeps repeated ERROR values from stacking several alerts while
+                    // one is open.
+                    if (_notifier.IsBusy) { return; }
+                    using (_notifier.ProcessStart())
+                    {
+                        await _navigation.DisplayAlertAsync(Strings.Network_Error_Title, Strings.Network_Error_Message_Connection, Strings.OK);
+                        await Stop();
+                    }
+                });
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            SessionManager.OnNotificationActionFired -= HandleNotificationActions;
+            PlayerDisposable?.Dispose();
+
+            base.Dispose(disposing);
+        }
+
+        public Intent GetMediaServiceIntent()
+        {
+            return new Intent(applicationContext, typeof(MediaServise));
+        }
+
+        private void SetUpAutoStop()
+        {
+            // Every 3 s, a live stream that has run past EndDateTime by more than the buffer span
+            // is stopped; an unset EndDateTime never stops it.
+            Observable.Interval(TimeSpan.FromSeconds(3))
+                .Where(_ => Kind.Value == AudioKind.LIVE)
+                .Where(_ =>
+                {
+                    var state = State?.Value;
+                    return state != null && state != AudioState.READY && state != AudioState.ERROR;
+                })
+                .Select(_ => DateTimeOffset.Now.LocalDateTime)
+                .Where(now => EndDateTime > default(DateTimeOffset))
+                .Where(now => now > EndDateTime)
+                .Where(now => (now - EndDateTime).Duration() > Core.Constants.BufferTimeSpan)
+                .Subscribe(async _ => await Stop())
+                .AddTo(PlayerDisposable);
+        }
+
+        public async Task Play(string url = "", string contentId = "")
+        {
+            // An empty contentId keeps the previous one, so resuming reports against the same
+            // content.
+            _contentId = contentId == "" ? _contentId : contentId;
+
+            if (State.Value == AudioState.ERROR) { await Stop(); }
+            // A play request during loading is ignored to avoid starting the stream twice.
+            if (State.Value == AudioState.LOAD) { return; }
+
+            _media = new Media(Title.Value, SubTitle.Value, url);
+
+            await BinderReady();
+            await GetMediaPlayerService().Play(_media);
+
+            // The auto-stop subscription is recreated on each play, since Dispose on the old
+            // composite ends it.
+            PlayerDisposable?.Dispose();
+            PlayerDisposable = new CompositeDisposable();
+            SetUpAutoStop();
+
+            // Arms SeekTo: the first seek after construction is swallowed until a play has
+            // happened.
+            isSeekTo = true;
+
+            // A non-empty url is a new stream and starts a heartbeat; an empty one resumes the
+            // existing session.
+            if (url != "")
+            {
+                _analytics.SendHeartBeat(_contentId, Kind.Value == AudioKind.LIVE, Language.Value.ToTracking().SourceId(), Duration.Value.TotalSeconds);
+            }
+            else
+            {
+                _analytics.RePlayHeartBeat();
+            }
+        }
+        
+        public async Task Pause()
+        {
+            _analytics.PauseHeartBeat();
+            await BinderReady();
+            await GetMediaPlayerService().Pause();
+        }
+
+        public async Task Stop()
+        {
+            // Stopping when already stopped or idle only normalises the state to READY without
+            // touching the service.
+            if (State.Value == AudioState.STOP || State.Value == AudioState.READY)
+            {
+                State.Value = AudioState.READY;
+                return;
+            }
+
+            await BinderReady();
+            await GetMediaPlayerService().Stop();
+
+            _analytics.StopHeartBeat();
+        }
+
+        public async Task PlayPause()
+        {
+            switch (this.State.Value)
+            {
+                case AudioState.STOP:
+                case AudioState.PAUSE:
+                case AudioState.ERROR:
+                case AudioState.READY:
+                    await Play();
+                    break;
+                case AudioState.PLAY:
+                    await Pause();
+                    break;
+                case AudioState.LOAD:
+                    //do nothing
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException();
+            }
+        }
+
+
+        public async Task SeekTo(double milliSeconds)
+        {
+            // Seeks to about zero only re-arm the flag and are dropped.
+            if (milliSeconds <= 1 || !isSeekTo)
+            {
+                isSeekTo = true;
+                return;
+            }
+            await BinderReady();
+            await GetMediaPlayerService().SeekTo(milliSeconds);
+
+            if (this.State.Value == AudioState.PAUSE ||
+                this.State.Value == AudioState.LOAD)
+            {
+                this.Position.Value = TimeSpan.FromMilliseconds(milliSeconds);
+            }
+        }
+
+
+        private void Reset()
+        {
+            this.Position.Value = TimeSpan.Zero;
+            this.Duration.Value = TimeSpan.Zero;
+        }
+
+        private void OnPlayingHandler(StatusChangedEventArgs args)
+        {
+            switch (args.Status)
+            {
+                case AudioState.PLAY:
+                    this.CancelPlayingHandler();
+                    this.StartPlayingHandler();
+                    break;
+                case AudioState.STOP:
+				case AudioState.LOAD:
+				case AudioState.PAUSE:
+				case AudioState.ERROR:
+				case AudioState.READY:
+                    this.CancelPlayingHandler();
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException("args", args?.Status, null);
+            }
+
+            // Without a live binding the reported status is overridden to STOP.
+            if (isBound == false)
+            {
+                this.State.Value = AudioState.STOP;
+            }
+            else
+            {
+                this.State.Value = args.Status;
+            }
+
+            // The notification's button follows the resulting state: pause while playing, play
+            // otherwise.
+            SessionManager?.NotificationManager?.UpdateNotification(_media, this.State?.Value == AudioState.PLAY);
+        }
+
+        private void StartPlayingHandler()
+        {
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                // Handler is created on the main thread so posted ticks run there and can update
+                // bound properties.
+                var mainLooper = new Handler();
+                var r = new Java.Lang.Runnable(() =>
+                {
+                    mainLooper.Post(OnPlaying);
+                });
+                if (_executorService.IsShutdown == false)
+                {
+                    // Polls position and duration every 500 ms after a 1 ms delay; the previous
+                    // future is cancelled before this by OnPlayingHandler.
+                    _scheduledFuture = _executorService.ScheduleAtFixedRate(r, 1, 500, TimeUnit.Milliseconds);
+                }
+            });
+        }
+
+        private void CancelPlayingHandler()
+        {
+            _scheduledFuture?.Cancel(false);
+        }
+
+        private void OnPlaying()
+        {
+            var mediaPlayerService = GetMediaPlayerService();
+            this.Duration.Value = mediaPlayerService?.Duration ?? TimeSpan.Zero;
+            this.Position.Value = mediaPlayerService?.Position ?? TimeSpan.Zero;
+        }
+
+        private async Task BinderReady()
+        {
+            // Waits up to 10 × 100 ms for the binding, then throws TimeoutException.
+            var repeat = 10;
+            while (_binder == null && repeat > 0)
+            {
+                await Task.Delay(100);
+                repeat--;
+            }
+
+            if (repeat == 0) { throw new TimeoutException("Could not connect to service"); }
+        }
+
+        private MediaServise GetMediaPlayerService()
+        {
+            return _binder?.GetMediaPlayerService();
+        }
+
+        /// <summary>
+        /// async void: exceptions here are not observed by any caller.
+        /// </summary>
+        internal async void OnServiceConnected(MediaServiceBinder serviceBinder)
+        {
+            _binder = serviceBinder;
+            isBound = true;
+
+            GetMediaPlayerService().AlternateRemoteCallback = this.AlternateRemoteCallback;
+            GetMediaPlayerService().StatusChanged += this.StatusChanged;
+
+            //画面再描画のケース 影響範囲（MediaPlayServiceがMediaSessionManagerにBindしている）からMediaSessionを設定するように修正
+            //notificationボタンタップのケースも存在するためnullチェックを実施
+            if (SessionManager != null)
+            {
+                GetMediaPlayerService().SetMediaSession(SessionManager);
+            }
+
+            var service = GetMediaPlayerService();
+            // Restores UI state only when the service already holds media that was paused or has
+            // advanced beyond zero, i.e. after the screen was recreated.
+            if (service?.Media != null && !(!service.ManuallyPaused && service.Position == TimeSpan.Zero))
+            {
+                this.Title.Value = service.Media.Title;
+                this.SubTitle.Value = service.Media.SubTitle;
+                // A duration under three minutes is taken as a live stream.
+                this.Kind.Value = service.Duration < TimeSpan.FromMinutes(3) ? AudioKind.LIVE : AudioKind.ON_DEMAND;
+
+                var state = service.ManuallyPaused ? AudioState.PAUSE : AudioState.PLAY;
+                if (state == AudioState.PLAY)
+                {
+                    this.OnPlayingHandler(new StatusChangedEventArgs(state));
+                }
+                else
+                {
+                    this.State.Value = AudioState.PAUSE;
+                }
+
+                this.Duration.Value = service.Duration;
+                this.Position.Value = service.Position;
+            }
+        }
+
+        public void OnServiceDisconnected()
+        {
+            isBound = false;
+        }
+
+        #region MEDIA SESSION CALLBACK
+        public AudioState GetStatusByCompatValue(int state)
+        {
+            switch (state)
+            {
+                // Values follow PlaybackStateCompat states: buffering, fast-forward, rewind and
+                // skip states count as playing; unknown values as loading.
+                case 3:
+					case 4:
+					case 5:
+					case 9:
+					case 10:
+					case 11:
+					return AudioState.PLAY;
+				case 2:
+					return AudioState.PAUSE;
+				case 6:
+					return AudioState.PLAY;
+				case 1:
+				case 7:
+					return AudioState.STOP;
+				default:
+					return AudioState.LOAD;
+            }
+        }
+
+        private async void HandleNotificationActions(object sender, string action)
+        {
+            if (action.Equals("intentActionPLAY"))
+            {
+                // An empty url resumes the current media rather than loading a new one.
+                await Play("");
+            }
+            else if (action.Equals("intentActionPAUSE"))
+            {
+                await Pause();
+            }
+            else if (action.Equals("intentActionSTOP"))
+            {
+                await Stop();
+            }
+        }
+        #endregion MEDIA SESSION CALLBACK
+    }
+}

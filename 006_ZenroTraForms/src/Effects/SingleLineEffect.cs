@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace ZenroTra.Forms.Effects
+{
+    public class SingleLineEffect : RoutingEffect
+    {
+        /// <summary>
+        /// The name must match the effect registered on each platform, or the effect does nothing.
+        /// </summary>
+        public SingleLineEffect() : base("ZenroTra.SingleLineEffect")
+        {
+        }
+    }
+}
