@@ -6,11 +6,23 @@ namespace ZenroTra.Core
     {
         public static bool NotSupportedChromeVersion { get; set; }
 
-        public const string ServiceUrl =
-            "https://service.radio.example/app/radio/service.json";
+        public static readonly string ServiceUrl = FromServerSetting(
+            "https://service.radio.example/app/radio/service.json");
 
-        public const string ConfigUrl =
-            "https://config.radio.example/app/radio/ConfigRadio_2.0.3.json";
+        public static readonly string ConfigUrl = FromServerSetting(
+            "https://config.radio.example/app/radio/ConfigRadio_2.0.3.json");
+
+        /// <summary>
+        /// The setting ZENROTRA_SERVER (e.g. "http://127.0.0.1:8080") replaces the scheme and host
+        /// of the url; unset, the url stands.
+        /// </summary>
+        static string FromServerSetting(string url)
+        {
+            var server = Environment.GetEnvironmentVariable("ZENROTRA_SERVER");
+            return string.IsNullOrEmpty(server)
+                ? url
+                : server.TrimEnd('/') + new Uri(url).AbsolutePath;
+        }
 
 
 

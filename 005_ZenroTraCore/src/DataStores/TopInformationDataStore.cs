@@ -5,7 +5,6 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using Autofac;
 using ZenroTra.Core.Extensions;
-using ZenroTra.Core.ModelViews;
 using ZenroTra.Core.Models;
 using ZenroTra.Core.Services;
 using Newtonsoft.Json;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZenroTra.Core.ModelViews;
 using Xamarin.Forms.Xaml;
 
 namespace ZenroTra.Core.Extensions

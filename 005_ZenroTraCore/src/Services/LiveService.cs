@@ -5,7 +5,6 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using ZenroTra.Core.Services;
 using ZenroTra.Core.Models;
-using ZenroTra.Core.Contents.MainLists;
 using System.Linq;
 using ZenroTra.Core.DataStores;
 using ZenroTra.Core.Extensions;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Reactive;
 using System.Reactive.Linq;
 using Reactive.Bindings;
-using ZenroTra.Core.Data;
 using ZenroTra.Core.Models;
 using ZenroTra.Core.Services;
 using ZenroTra.Core.Resources;
@@ -60,7 +59,7 @@ namespace ZenroTra.Core.ViewModels.Live
                 // FirstOrDefault returns null when no "today" group exists, and the Where then
                 // throws.
                 var todayList = GroupedLiveList.FirstOrDefault(x => x.Header == Strings.Live_Today)
-                                               .Where(x => x.ContentType != LiveContentType.Message);
+                                               .Where(x => x.ContentType != ContentType.Past);
 
                 // Builds a continuous run from the tapped item: each today item that starts when
                 // the last queued one ends and shares its URL is appended, so back-to-back slots

@@ -11,7 +11,6 @@ using ZenroTra.Core.Models;
 using ZenroTra.Core.Resources;
 using ZenroTra.Core.Services;
 using static ZenroTra.Core.JsonDataStore;
-using ZenroTra.Core.Data;
 using System.Linq;
 
 namespace ZenroTra.Core.ViewModels.News
@@ -127,7 +126,7 @@ namespace ZenroTra.Core.ViewModels.News
                 // Setting null first forces a change notification, so the top page reloads even
                 // when the URL already equals it.
                 NewsUrl.Value = null;
-                NewsUrl.Value = ReplaceLang(ConfigModel.AppNewsWeb.Url);
+                NewsUrl.Value = ReplaceLang(JsonDataStore.ConfigModel.AppNewsWeb.Url);
             });
 
             ListenCommand.Subscribe(async _ =>
@@ -135,15 +134,15 @@ namespace ZenroTra.Core.ViewModels.News
                     var lang = Language.SettingLanguage.Value;
 
                     Audio.Kind.Value = AudioKind.Clip;
-                    var data = NewsModel.Data;
-                    Audio.Title.Value = LangSetModel.RadioNewsOndemand;
+                    var data = JsonDataStore.NewsModel.Data;
+                    Audio.Title.Value = JsonDataStore.LangSetModel.RadioNewsOndemand;
                     Audio.SubTitle.Value = "";
                     Audio.Language.Value = lang;
                     Audio.Thumbnail.Value = null;
 
                     // The clip URL is built by putting the news audio path into the configured
                     // stream template.
-                    var url = ConfigModel.Stream.News.Replace("{path}", data.Audio);
+                    var url = JsonDataStore.ConfigModel.Stream.News.Replace("{path}", data.Audio);
                     var television = $"{lang.ToTracking().SourceId()};{data.ProgramId};RADIO JAPAN News;NotSpecified;{lang.LangKey}";
                     await Audio.Play(url, television);
                 });
@@ -151,12 +150,12 @@ namespace ZenroTra.Core.ViewModels.News
 
             // A missing internal list becomes an empty list, so the two player clip prefixes are
             // always added.
-            this.WhiteList = ConfigModel.AppNewsWeb.Internals?.ToList() ?? new List<string>();
+            this.WhiteList = JsonDataStore.ConfigModel.AppNewsWeb.Internals?.ToList() ?? new List<string>();
             this.WhiteList?.Add("https://www3.radio-player.example/world/common/player/tv/clip/");
             this.WhiteList?.Add("https://www-stg.radio-player.example/world/common/player/tv/clip/");
 
             // Unlike WhiteList, ListenList stays null when the config has no Listens entry.
-            this.ListenList = ConfigModel.AppNewsWeb.Listens?.ToList();
+            this.ListenList = JsonDataStore.ConfigModel.AppNewsWeb.Listens?.ToList();
             NotSuppotedWebView.Value = Constants.NotSupportedChromeVersion;
         }
 
@@ -166,7 +165,7 @@ namespace ZenroTra.Core.ViewModels.News
             {
                 return;
             }
-            NewsUrl.Value = ReplaceLang(ConfigModel.AppNewsWeb.Url);
+            NewsUrl.Value = ReplaceLang(JsonDataStore.ConfigModel.AppNewsWeb.Url);
         }
 
         /// <summary>

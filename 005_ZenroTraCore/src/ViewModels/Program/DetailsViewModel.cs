@@ -30,7 +30,7 @@ namespace ZenroTra.Core.ViewModels.Program
             PlayCommand.Select(_ => ProgramContent.Value)
                        .Where(con => platform.Os == Os.Android ?
                               (Audio.Title.Value == con.Title &&
-                               Audio.State.Value != AudioState.None &&
+                               Audio.State.Value != AudioState.Stop &&
                                Audio.State.Value != AudioState.Release ?
                                Audio.Duration.Value != TimeSpan.Zero : true) : true)
                        .Do(con => Audio.Title.Value = con.Title)
