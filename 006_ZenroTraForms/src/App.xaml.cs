@@ -48,7 +48,7 @@ namespace ZenroTra.Forms
 
                 if (JsonDataStore.ServiceModel?.Service?.Status != 0)
                 {
-                    navi.Replace("Launch", LaunchViewModel.CreateParam(LaunchMode.MaintenanceConfirm, null));
+                    navi.Replace("Launch", LaunchViewModel.CreateParam(LaunchMode.Maintenace, null));
                     return;
                 }
 
@@ -59,7 +59,7 @@ namespace ZenroTra.Forms
                 JsonDataStore.HlsUrlModel = await Api.LoadHlsUrl(JsonDataStore.ConfigModel?.HLSURL);
 
                 if (AppContainer.Container.Resolve<IAppVersionService>().ShouldUpdate(JsonDataStore.ConfigModel)) {
-                    navi.Replace("Launch", LaunchViewModel.CreateParam(LaunchMode.UpdateConfirm, _notificationData));
+                    navi.Replace("Launch", LaunchViewModel.CreateParam(LaunchMode.ForceVersionUp, _notificationData));
                     return;
                 }
 
@@ -93,7 +93,7 @@ namespace ZenroTra.Forms
             }
             catch (Exception)
             {
-                navi.Replace("Launch", LaunchViewModel.CreateParam(LaunchMode.NetworkError, _notificationData));
+                navi.Replace("Launch", LaunchViewModel.CreateParam(LaunchMode.Error, _notificationData));
             }
             finally
             {
@@ -129,10 +129,10 @@ namespace ZenroTra.Forms
                     {
                         if (audio == null) return;
 
-                        if (audio.State.Value != Core.Services.AudioState.Playing)
+                        if (audio.State.Value != Core.Services.AudioState.Play)
                         {
                             var languageService = AppContainer.Container.Resolve<ILanguageService>();
-                            audio.Kind.Value = AudioKind.OnLive;
+                            audio.Kind.Value = AudioKind.Live;
                             audio.Title.Value = data.Title;
                             audio.SubTitle.Value = data.SubTitle;
                             var lang = languageService.SupportOrDefaultEnglish(data.LangKey);

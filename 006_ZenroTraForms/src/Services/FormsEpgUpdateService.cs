@@ -1,6 +1,7 @@
 using System;
 using Autofac;
 using ZenroTra.Core;
+using ApplicationObjects = ZenroTra.Core.ApplicationObjects;
 using ZenroTra.Core.Resources;
 using ZenroTra.Core.Services;
 using Xamarin.Forms;

@@ -19,8 +19,8 @@ namespace ZenroTra.Forms.Services
                         return Os.Ios;
                     case Device.Android:
                         return Os.Android;
-                    case Device.WinPhone:
-                        return Os.WindowPhone;
+                    case Device.UWP:
+                        return Os.Windows;
                     default:
                         // Any platform other than iOS, Android and WinPhone throws, so a new
                         // platform needs its own case here.

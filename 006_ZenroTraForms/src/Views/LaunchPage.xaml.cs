@@ -4,8 +4,6 @@ using Autofac;
 using ZenroTra.Core.ApplicationObjects;
 using ZenroTra.Core.Resources;
 using ZenroTra.Core.Services;
-using ZenroTra.Core.Services.AsyncService;
-using ZenroTra.Core.Services.Dialog;
 using ZenroTra.Core.Util;
 using ZenroTra.Core.ViewModels;
 using Reactive.Bindings;
