@@ -5,7 +5,7 @@ namespace Com.Google.Android.Exoplayer2.Source
 {
     // Metadata.xml XPath interface reference: path="/api/package[@name='com.google.android.exoplayer2.source']/interface[@name='AdaptiveMediaSourceEventListener']"
     [global::Android.Runtime.Register("com/google/android/exoplayer2/source/AdaptiveMediaSourceEventListener", DoNotGenerateAcw = true)]
-    internal class IAdaptiveMediaSourceEventListenerInvoker : Java.Lang.Object, IAdaptiveMediaSourceEventListener
+    internal partial class IAdaptiveMediaSourceEventListenerInvoker : Java.Lang.Object, IAdaptiveMediaSourceEventListener
     {
 
         /// <summary>

@@ -1,0 +1,27 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Adobe.Primetime.VA.Plugins.AH.Engine.Model.Report {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.adobe.primetime.va.plugins.ah.engine.model.report']/class[@name='Report']"
+	[global::Android.Runtime.Register ("com/adobe/primetime/va/plugins/ah/engine/model/report/Report", DoNotGenerateAcw=true)]
+	public class Report : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/adobe/primetime/va/plugins/ah/engine/model/report/Report", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (Report); }
+		}
+
+		protected Report (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

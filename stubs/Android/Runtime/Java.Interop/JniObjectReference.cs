@@ -1,0 +1,28 @@
+// Stand-in for Java.Interop's JniObjectReference and JniArgumentValue: a JNI reference as a struct,
+// and one JNI argument (laid out like Android.Runtime.JValue).
+using System;
+using System.Runtime.InteropServices;
+
+namespace Java.Interop {
+
+	public struct JniObjectReference {
+
+		public JniObjectReference (IntPtr handle)
+		{
+			Handle = handle;
+		}
+
+		public IntPtr Handle { get; }
+		public bool IsValid => Handle != IntPtr.Zero;
+	}
+
+	[StructLayout (LayoutKind.Explicit)]
+	public struct JniArgumentValue {
+		[FieldOffset (0)] long j;
+
+		public JniArgumentValue (long value)
+		{
+			j = value;
+		}
+	}
+}
