@@ -67,7 +67,7 @@ namespace ZenroTra.Droid
 
             // A throwaway WebView is created only to read the platform user agent, which also
             // becomes the default for Api requests; it is disposed right after.
-            using (var webView = new WebView(this))
+            using (var webView = new Android.Webkit.WebView(this))
             {
                 var userAgent = webView.Settings.UserAgentString;
                 Api.DefaultUserAgent = userAgent;

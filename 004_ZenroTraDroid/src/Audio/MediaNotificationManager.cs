@@ -92,13 +92,13 @@ namespace ZenroTra.Droid.Audio
                 ((Android.Support.V4.Media.App.NotificationCompat.MediaStyle)_builder.MStyle).SetShowActionsInCompactView(new int[] { 0 });
             }
 
+            UpdateActionButton(_mediaIsPlaying.Value);
+
             // Build can throw and GetNotification then returns null; in that case the notification
             // is recreated from scratch instead of posted.
             var notification = GetNotification();
             if (notification != null)
             {
-                UpdateActionButton(_mediaIsPlaying.Value);
-
                 // Fixed id 2016 means each Notify replaces the previous media notification rather
                 // than adding another.
                 notificationManager?.Notify(2016, notification);

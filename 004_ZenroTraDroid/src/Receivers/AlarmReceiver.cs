@@ -15,6 +15,7 @@ using ZenroTra.Droid.Extensions;
 using Xamarin.Forms;
 using System.Collections.Generic;
 using ZenroTra.Droid.Services;
+using PCLStorage;
 
 namespace ZenroTra.Droid.Receivers
 {
@@ -164,7 +165,7 @@ namespace ZenroTra.Droid.Receivers
 
                     audio.Title.Value = notificationData.Title;
                     audio.SubTitle.Value = notificationData.SubTitle;
-                    audio.Kind.Value = AudioKind.Alarm;
+                    audio.Kind.Value = AudioKind.Live;
                     // A language key the app does not support falls back to English.
                     var supporttlang = language.SupportOrDefaultEnglish(notificationData.LangKey);
                     audio.Language.Value = supporttlang;

@@ -10,6 +10,7 @@ using ZenroTra.Core.ApplicationObjects;
 using ZenroTra.Core.Models;
 using ZenroTra.Core.Services;
 using ZenroTra.Droid.Services;
+using PCLStorage;
 
 namespace ZenroTra.Droid.Receivers
 {

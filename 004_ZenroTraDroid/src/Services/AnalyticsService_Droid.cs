@@ -10,7 +10,6 @@ using Taldavex.Xamarin.Plugins.AdobeAnalytics.Abstractions;
 using ZenroTra.Core.Services;
 using System;
 using System.Collections.Generic;
-using ZenroTra.Core.Utils;
 using ZenroTra.Core.Models;
 
 namespace ZenroTra.Droid.Services

@@ -58,8 +58,8 @@ namespace ZenroTra.Droid.Services
 
         public ReactiveProperty<string> Title { get; set; } = new ReactiveProperty<string>();
         public ReactiveProperty<string> SubTitle { get; set; } = new ReactiveProperty<string>();
-        public ReactiveProperty<AudioState> State { get; set; } = new ReactiveProperty<AudioState>(AudioState.READY);
-        public ReactiveProperty<AudioKind> Kind { get; set; } = new ReactiveProperty<AudioKind>(AudioKind.NONE);
+        public ReactiveProperty<AudioState> State { get; set; } = new ReactiveProperty<AudioState>(AudioState.Release);
+        public ReactiveProperty<AudioKind> Kind { get; set; } = new ReactiveProperty<AudioKind>(AudioKind.None);
         public ReactiveProperty<TimeSpan> Position { get; set; } = new ReactiveProperty<TimeSpan>(TimeSpan.Zero);
         public ReactiveProperty<TimeSpan> Duration { get; set; } = new ReactiveProperty<TimeSpan>(TimeSpan.Zero);
         public ReactiveProperty<SupportLanguage> Language { get; set; } = new ReactiveProperty<SupportLanguage>();
@@ -104,7 +104,7 @@ namespace ZenroTra.Droid.Services
             PlayerDisposable = new CompositeDisposable();
             SetUpAutoStop();
 
-            State.Where(state => state == AudioState.ERROR)
+            State.Where(state => state == AudioState.Fail)
                 .Subscribe(async _ =>
                 {
                     // BusyNotifier keeps repeated ERROR values from stacking several alerts while
@@ -136,11 +136,11 @@ namespace ZenroTra.Droid.Services
             // Every 3 s, a live stream that has run past EndDateTime by more than the buffer span
             // is stopped; an unset EndDateTime never stops it.
             Observable.Interval(TimeSpan.FromSeconds(3))
-                .Where(_ => Kind.Value == AudioKind.LIVE)
+                .Where(_ => Kind.Value == AudioKind.Live)
                 .Where(_ =>
                 {
                     var state = State?.Value;
-                    return state != null && state != AudioState.READY && state != AudioState.ERROR;
+                    return state != null && state != AudioState.Release && state != AudioState.Fail;
                 })
                 .Select(_ => DateTimeOffset.Now.LocalDateTime)
                 .Where(now => EndDateTime > default(DateTimeOffset))
@@ -156,9 +156,9 @@ namespace ZenroTra.Droid.Services
             // content.
             _contentId = contentId == "" ? _contentId : contentId;
 
-            if (State.Value == AudioState.ERROR) { await Stop(); }
+            if (State.Value == AudioState.Fail) { await Stop(); }
             // A play request during loading is ignored to avoid starting the stream twice.
-            if (State.Value == AudioState.LOAD) { return; }
+            if (State.Value == AudioState.Load) { return; }
 
             _media = new Media(Title.Value, SubTitle.Value, url);
 
@@ -179,7 +179,7 @@ namespace ZenroTra.Droid.Services
             // existing session.
             if (url != "")
             {
-                _analytics.SendHeartBeat(_contentId, Kind.Value == AudioKind.LIVE, Language.Value.ToTracking().SourceId(), Duration.Value.TotalSeconds);
+                _analytics.SendHeartBeat(_contentId, Kind.Value == AudioKind.Live, Language.Value.ToTracking().SourceId(), Duration.Value.TotalSeconds);
             }
             else
             {
@@ -198,9 +198,9 @@ namespace ZenroTra.Droid.Services
         {
             // Stopping when already stopped or idle only normalises the state to READY without
             // touching the service.
-            if (State.Value == AudioState.STOP || State.Value == AudioState.READY)
+            if (State.Value == AudioState.Stop || State.Value == AudioState.Release)
             {
-                State.Value = AudioState.READY;
+                State.Value = AudioState.Release;
                 return;
             }
 
@@ -214,16 +214,16 @@ namespace ZenroTra.Droid.Services
         {
             switch (this.State.Value)
             {
-                case AudioState.STOP:
-                case AudioState.PAUSE:
-                case AudioState.ERROR:
-                case AudioState.READY:
+                case AudioState.Stop:
+                case AudioState.Pause:
+                case AudioState.Fail:
+                case AudioState.Release:
                     await Play();
                     break;
-                case AudioState.PLAY:
+                case AudioState.Play:
                     await Pause();
                     break;
-                case AudioState.LOAD:
+                case AudioState.Load:
                     //do nothing
                     break;
                 default:
@@ -243,8 +243,8 @@ namespace ZenroTra.Droid.Services
             await BinderReady();
             await GetMediaPlayerService().SeekTo(milliSeconds);
 
-            if (this.State.Value == AudioState.PAUSE ||
-                this.State.Value == AudioState.LOAD)
+            if (this.State.Value == AudioState.Pause ||
+                this.State.Value == AudioState.Load)
             {
                 this.Position.Value = TimeSpan.FromMilliseconds(milliSeconds);
             }
@@ -261,15 +261,15 @@ namespace ZenroTra.Droid.Services
         {
             switch (args.Status)
             {
-                case AudioState.PLAY:
+                case AudioState.Play:
                     this.CancelPlayingHandler();
                     this.StartPlayingHandler();
                     break;
-                case AudioState.STOP:
-				case AudioState.LOAD:
-				case AudioState.PAUSE:
-				case AudioState.ERROR:
-				case AudioState.READY:
+                case AudioState.Stop:
+				case AudioState.Load:
+				case AudioState.Pause:
+				case AudioState.Fail:
+				case AudioState.Release:
                     this.CancelPlayingHandler();
                     break;
                 default:
@@ -279,7 +279,7 @@ namespace ZenroTra.Droid.Services
             // Without a live binding the reported status is overridden to STOP.
             if (isBound == false)
             {
-                this.State.Value = AudioState.STOP;
+                this.State.Value = AudioState.Stop;
             }
             else
             {
@@ -288,7 +288,7 @@ namespace ZenroTra.Droid.Services
 
             // The notification's button follows the resulting state: pause while playing, play
             // otherwise.
-            SessionManager?.NotificationManager?.UpdateNotification(_media, this.State?.Value == AudioState.PLAY);
+            SessionManager?.NotificationManager?.UpdateNotification(_media, this.State?.Value == AudioState.Play);
         }
 
         private void StartPlayingHandler()
@@ -367,16 +367,16 @@ namespace ZenroTra.Droid.Services
                 this.Title.Value = service.Media.Title;
                 this.SubTitle.Value = service.Media.SubTitle;
                 // A duration under three minutes is taken as a live stream.
-                this.Kind.Value = service.Duration < TimeSpan.FromMinutes(3) ? AudioKind.LIVE : AudioKind.ON_DEMAND;
+                this.Kind.Value = service.Duration < TimeSpan.FromMinutes(3) ? AudioKind.Live : AudioKind.Clip;
 
-                var state = service.ManuallyPaused ? AudioState.PAUSE : AudioState.PLAY;
-                if (state == AudioState.PLAY)
+                var state = service.ManuallyPaused ? AudioState.Pause : AudioState.Play;
+                if (state == AudioState.Play)
                 {
                     this.OnPlayingHandler(new StatusChangedEventArgs(state));
                 }
                 else
                 {
-                    this.State.Value = AudioState.PAUSE;
+                    this.State.Value = AudioState.Pause;
                 }
 
                 this.Duration.Value = service.Duration;
@@ -402,16 +402,16 @@ namespace ZenroTra.Droid.Services
 					case 9:
 					case 10:
 					case 11:
-					return AudioState.PLAY;
+					return AudioState.Play;
 				case 2:
-					return AudioState.PAUSE;
+					return AudioState.Pause;
 				case 6:
-					return AudioState.PLAY;
+					return AudioState.Play;
 				case 1:
 				case 7:
-					return AudioState.STOP;
+					return AudioState.Stop;
 				default:
-					return AudioState.LOAD;
+					return AudioState.Load;
             }
         }
 

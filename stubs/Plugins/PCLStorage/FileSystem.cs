@@ -1,18 +1,14 @@
 // Stands in for PCLStorage's FileSystem: FileSystem.Current.LocalStorage is the app's own files folder
-// (Android's Context.FilesDir). The platform host sets LocalStoragePath to that folder; unset, it is a
-// folder under the user's local application data.
-using System;
-using System.IO;
+// (Android's Context.FilesDir, where PCLStorage's Android half keeps LocalStorage).
 
 namespace PCLStorage
 {
     public static class FileSystem
     {
         /// <summary>
-        /// Folder behind LocalStorage, read on each use, so the host may set it before the app starts.
+        /// Folder behind LocalStorage, read on each use: the running app's files folder.
         /// </summary>
-        public static string LocalStoragePath { get; set; } =
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ZenroTra", "files");
+        public static string LocalStoragePath => global::Android.App.Application.Context.FilesDir.AbsolutePath;
 
         public static IFileSystem Current { get; } = new LocalFileSystem();
 

@@ -8,6 +8,8 @@ using System.Threading.Tasks;
 using Rg.Plugins.Popup.Pages;
 using Xamarin.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Xamarin.Forms.Platform.Android")]
+
 namespace Rg.Plugins.Popup.Services
 {
     public static class PopupNavigation
@@ -49,6 +51,11 @@ namespace Rg.Plugins.Popup.Services
             Popped?.Invoke(null, page);
             return Task.CompletedTask;
         }
+
+        /// <summary>
+        /// A new activity's window has no popups: those of the last one went with it.
+        /// </summary>
+        internal static void Clear() => popupStack.Clear();
 
         /// <summary>
         /// The platform's back key. With a popup open, the top popup gets it and is closed unless it

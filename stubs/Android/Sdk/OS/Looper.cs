@@ -27,9 +27,13 @@ namespace Android.OS
                 _looper = looper;
             }
 
-            public override void Post(SendOrPostCallback d, object state) => _looper.Post(() => d(state));
+            // A context kept by a library's static (a scheduler made once per process) outlives the app when
+            // a test run starts the app again in the same process: it posts to the main thread running now.
+            private Looper Current => MainLooper ?? _looper;
 
-            public override void Send(SendOrPostCallback d, object state) => _looper.Invoke(() => d(state));
+            public override void Post(SendOrPostCallback d, object state) => Current.Post(() => d(state));
+
+            public override void Send(SendOrPostCallback d, object state) => Current.Invoke(() => d(state));
 
             public override SynchronizationContext CreateCopy() => this;
         }

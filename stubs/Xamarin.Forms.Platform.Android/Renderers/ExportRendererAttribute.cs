@@ -1,0 +1,18 @@
+// Stands in for Xamarin.Forms.Platform.Android's ExportRendererAttribute: names the renderer of an element type;
+// Forms.Init hands every one found in the loaded assemblies to Xamarin.Forms' Registrar.
+using System;
+
+namespace Xamarin.Forms
+{
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class ExportRendererAttribute : HandlerAttribute
+    {
+        public ExportRendererAttribute(Type handler, Type target) : base(handler, target)
+        {
+        }
+
+        public ExportRendererAttribute(Type handler, Type target, Type[] supportedVisuals) : base(handler, target, supportedVisuals)
+        {
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using Android.App;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using ZenroTra.Droid;
+using ZenroTra.Stubs;
+
+// One device and one backend at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ZenroTra.App.Tests
+{
+    /// <summary>
+    /// Each test starts the app as Android does (MainActivity on the host stand-in) against one
+    /// RadioServer for the whole run, with its data as shipped, and shuts the device down after.
+    /// </summary>
+    public abstract class TheApp : IDisposable
+    {
+        public static readonly RadioServer Server = StartServer();
+
+        static RadioServer StartServer()
+        {
+            var server = new RadioServer();
+            server.Start();
+            // Core reads it once, so it is set before the first launch.
+            Environment.SetEnvironmentVariable("ZENROTRA_SERVER", server.BaseUrl);
+            return server;
+        }
+
+        protected TheApp()
+        {
+            Server.ServiceStatus = 0;
+            Server.AndroidCurrentVersion = null;
+            Server.AndroidTargetOSVersion = null;
+            Server.AgreementUpdate = null;
+        }
+
+        /// <summary>A fresh install: an empty files folder.</summary>
+        protected static string NewFilesDir() => Directory.CreateTempSubdirectory("zenrotra-").FullName;
+
+        /// <summary>Taps the app's icon on a switched-on device.</summary>
+        protected static AndroidHost Launch(string filesDir = null) =>
+            AndroidHost.Start(typeof(MainActivity).Assembly, filesDir ?? NewFilesDir(), output: TextWriter.Null);
+
+        public void Dispose() => AndroidHost.Current?.Shutdown();
+    }
+}
