@@ -180,6 +180,12 @@ namespace Xamarin.Forms.Platform.Android
                         TapRow(list, cell);
                         return;
                     }
+                    if (e is Cell tableCell && tableCell.Parent is TableView table)
+                    {
+                        // As the platform's table adapter: the row is selected, which taps its cell.
+                        ((ITableViewController)table).Model.RowSelected(tableCell);
+                        return;
+                    }
                 }
                 throw new InvalidOperationException($"{Describe(element)} does not take taps.");
             });
@@ -700,7 +706,7 @@ namespace Xamarin.Forms.Platform.Android
             throw new InvalidOperationException("The row is a group header.");
         }
 
-        /// <summary>The element and its descendants, list rows included, not entering other pages.</summary>
+        /// <summary>The element and its descendants, list and table rows included, not entering other pages.</summary>
         private static IEnumerable<Element> Tree(Element root)
         {
             var stack = new Stack<Element>();
@@ -714,6 +720,10 @@ namespace Xamarin.Forms.Platform.Android
                 if (element is ListView list)
                 {
                     children = children.Concat(Cells(list));
+                }
+                else if (element is TableView table)
+                {
+                    children = children.Concat(table.Root.SelectMany(section => section));
                 }
                 foreach (var child in children.Where(c => !(c is Page)).Reverse())
                 {

@@ -1,9 +1,15 @@
 using System;
 using System.IO;
+using System.Linq;
 using Android.App;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using ZenroTra.Core.Resources;
+using ZenroTra.Core.ViewModels.Settings;
 using ZenroTra.Droid;
+using ZenroTra.Forms.Views;
+using ZenroTra.Forms.Views.Common;
+using ZenroTra.Forms.Views.Settings;
 using ZenroTra.Stubs;
 
 // One device and one backend at a time.
@@ -42,6 +48,22 @@ namespace ZenroTra.App.Tests
         /// <summary>Taps the app's icon on a switched-on device.</summary>
         protected static AndroidHost Launch(string filesDir = null) =>
             AndroidHost.Start(typeof(MainActivity).Assembly, filesDir ?? NewFilesDir(), output: TextWriter.Null);
+
+        /// <summary>
+        /// A first launch taken to the tabs as a user does: the agreement is accepted and a
+        /// language chosen. The notices' popup may be over the tabs.
+        /// </summary>
+        protected static AndroidHost LaunchToTabs(string language = "en", string filesDir = null)
+        {
+            var device = Launch(filesDir);
+            Screen.WaitForPage<PrivacyPolicyPage>();
+            Screen.Tap("Continue");
+            var languages = (LanguageViewModel)Screen.WaitForPage<LanguagePage>().BindingContext;
+            Screen.TapItem(languages.LanguageList.Single(lang => lang.LangKey == language));
+            Screen.Tap(Strings.Select);
+            Assert.True(Screen.WaitFor(() => Screen.Pages.OfType<AppTabbedPage>().Any()));
+            return device;
+        }
 
         public void Dispose() => AndroidHost.Current?.Shutdown();
     }

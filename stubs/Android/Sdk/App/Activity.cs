@@ -43,29 +43,6 @@ namespace Android.App
 
         public Application Application => Host.Application;
 
-        public IWindowManager WindowManager => (IWindowManager)Host.GetSystemService(WindowService);
-
-        /// <summary>What SetContentView was last given: a View, or a layout id (int).</summary>
-        public object ContentView { get; private set; }
-
-        public void SetIntent(Intent intent) => Intent = intent;
-
-        public virtual void SetContentView(View view) => ContentView = view;
-
-        public virtual void SetContentView(int layoutResId) => ContentView = layoutResId;
-
-        public void RunOnUiThread(Action action)
-        {
-            if (Host.MainLooper.IsCurrentThread)
-            {
-                action();
-            }
-            else
-            {
-                Host.MainLooper.Post(action);
-            }
-        }
-
         public override void StartActivity(Intent intent) => Host.StartActivity(this, intent);
 
         public virtual void StartActivityForResult(Intent intent, int requestCode) => Host.StartActivity(this, intent);
@@ -107,10 +84,6 @@ namespace Android.App
         }
 
         protected virtual void OnNewIntent(Intent intent)
-        {
-        }
-
-        public virtual void OnWindowFocusChanged(bool hasFocus)
         {
         }
 
@@ -161,13 +134,6 @@ namespace Android.App
 
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
 
-        private void SetFocus(bool focus)
-        {
-            if (HasWindowFocus != focus)
-            {
-                HasWindowFocus = focus;
-                OnWindowFocusChanged(focus);
-            }
-        }
+        private void SetFocus(bool focus) => HasWindowFocus = focus;
     }
 }

@@ -48,13 +48,10 @@ namespace Android.App
             internal RunningTaskInfo(ComponentName top, int count)
             {
                 TopActivity = top;
-                BaseActivity = top;
-                NumActivities = count;
+
             }
 
             public ComponentName TopActivity { get; }
-            public ComponentName BaseActivity { get; }
-            public int NumActivities { get; }
         }
     }
 
@@ -66,8 +63,6 @@ namespace Android.App
         {
             _host = host;
         }
-
-        public bool IsKeyguardLocked => _host.ScreenLocked;
 
         public bool InKeyguardRestrictedInputMode() => _host.ScreenLocked;
     }

@@ -66,12 +66,6 @@ namespace Android.App
 
         public void Set(AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule(type, triggerAtMillis, 0, operation);
 
-        public void SetExact(AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule(type, triggerAtMillis, 0, operation);
-
-        public void SetAndAllowWhileIdle(AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule(type, triggerAtMillis, 0, operation);
-
-        public void SetExactAndAllowWhileIdle(AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule(type, triggerAtMillis, 0, operation);
-
         /// <summary>Fires at the window's start (Android may deliver it anywhere in the window).</summary>
         public void SetWindow(AlarmType type, long windowStartMillis, long windowLengthMillis, PendingIntent operation) =>
             Schedule(type, windowStartMillis, windowLengthMillis, operation);

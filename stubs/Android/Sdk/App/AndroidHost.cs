@@ -555,24 +555,6 @@ namespace Android.App
             return new ComponentName(Package.PackageName, component.ClassName);
         }
 
-        internal bool StopService(Intent intent)
-        {
-            var component = ResolveService(intent);
-            if (component == null)
-            {
-                return false;
-            }
-            MainLooper.Post(() =>
-            {
-                if (_services.TryGetValue(component.Type, out var record))
-                {
-                    record.Started = false;
-                    DestroyIfUnused(record);
-                }
-            });
-            return true;
-        }
-
         internal void StopSelf(Service service) => MainLooper.Post(() =>
         {
             var record = FindService(service);
@@ -616,26 +598,6 @@ namespace Android.App
             });
             return true;
         }
-
-        internal void UnbindService(IServiceConnection connection) => MainLooper.Post(() =>
-        {
-            foreach (var record in _services.Values.ToList())
-            {
-                var bound = record.Connections.Where(c => c.Connection == connection).ToList();
-                if (bound.Count == 0)
-                {
-                    continue;
-                }
-                record.Connections.RemoveAll(c => c.Connection == connection);
-                if (record.Connections.Count == 0)
-                {
-                    record.Instance.OnUnbind(bound[0].Intent);
-                    record.BinderAsked = false;
-                    record.Binder = null;
-                    DestroyIfUnused(record);
-                }
-            }
-        });
 
         private void DestroyIfUnused(ServiceRecord record)
         {

@@ -10,13 +10,11 @@ namespace Android.App
     public sealed class ActivityAttribute : Attribute
     {
         public ConfigChanges ConfigurationChanges { get; set; }
-        public bool Exported { get; set; }
         public string Icon { get; set; }
         public string Label { get; set; }
         public LaunchMode LaunchMode { get; set; }
         public bool MainLauncher { get; set; }
         public string Name { get; set; }
-        public bool NoHistory { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }
         public string Theme { get; set; }
     }
@@ -24,13 +22,8 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class ServiceAttribute : Attribute
     {
-        public bool Enabled { get; set; } = true;
         public bool Exported { get; set; }
-        public string Icon { get; set; }
-        public string Label { get; set; }
         public string Name { get; set; }
-        public string Permission { get; set; }
-        public string Process { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
@@ -44,20 +37,11 @@ namespace Android.App
         public string[] Actions { get; }
         public string[] Categories { get; set; }
         public string DataHost { get; set; }
-        public string[] DataHosts { get; set; }
-        public string DataMimeType { get; set; }
-        public string DataPath { get; set; }
-        public string DataPathPrefix { get; set; }
-        public string DataPort { get; set; }
         public string DataScheme { get; set; }
-        public string[] DataSchemes { get; set; }
-        public string Icon { get; set; }
-        public string Label { get; set; }
-        public int Priority { get; set; }
 
         internal IntentFilter ToFilter()
         {
-            var filter = new IntentFilter { Priority = Priority };
+            var filter = new IntentFilter();
             foreach (var action in Actions)
             {
                 filter.AddAction(action);
@@ -66,17 +50,13 @@ namespace Android.App
             {
                 filter.AddCategory(category);
             }
-            foreach (var scheme in DataSchemes ?? (DataScheme == null ? new string[0] : new[] { DataScheme }))
+            if (DataScheme != null)
             {
-                filter.AddDataScheme(scheme);
+                filter.AddDataScheme(DataScheme);
             }
-            foreach (var host in DataHosts ?? (DataHost == null ? new string[0] : new[] { DataHost }))
+            if (DataHost != null)
             {
-                filter.AddDataAuthority(host, DataPort);
-            }
-            if (DataMimeType != null)
-            {
-                filter.AddDataType(DataMimeType);
+                filter.AddDataAuthority(DataHost, null);
             }
             return filter;
         }

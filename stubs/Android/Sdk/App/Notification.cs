@@ -22,7 +22,6 @@ namespace Android.App
         public Android.Graphics.Bitmap LargeIcon { get; set; }
         public string TickerText { get; set; }
         public PendingIntent ContentIntent { get; set; }
-        public PendingIntent DeleteIntent { get; set; }
         public NotificationFlags Flags { get; set; }
         public int Priority { get; set; }
         public NotificationVisibility Visibility { get; set; }
@@ -98,15 +97,6 @@ namespace Android.App
         public string Id { get; }
         public string Name { get; set; }
         public NotificationImportance Importance { get; set; }
-        public string Description { get; set; }
-
-        public void SetSound(Android.Net.Uri sound, Java.Lang.Object audioAttributes)
-        {
-        }
-
-        public void EnableVibration(bool vibration)
-        {
-        }
     }
 
     /// <summary>A notification the device shows: its id and what it says (host view, not an Android type).</summary>
@@ -185,16 +175,6 @@ namespace Android.App
                 return _channels.TryGetValue(channelId, out var channel) ? channel : null;
             }
         }
-
-        public void DeleteNotificationChannel(string channelId)
-        {
-            lock (_channels)
-            {
-                _channels.Remove(channelId);
-            }
-        }
-
-        public bool AreNotificationsEnabled() => true;
 
         public void Notify(int id, Notification notification) => Notify(null, id, notification);
 

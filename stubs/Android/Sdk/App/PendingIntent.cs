@@ -32,15 +32,10 @@ namespace Android.App
 
         public bool IsCanceled { get; private set; }
 
-        public string CreatorPackage => AndroidHost.Current?.Package.PackageName;
-
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
             AndroidHost.Current.PendingIntents.Get(Kind.Activity, requestCode, intent, flags);
 
         public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
-            AndroidHost.Current.PendingIntents.Get(Kind.Service, requestCode, intent, flags);
-
-        public static PendingIntent GetForegroundService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
             AndroidHost.Current.PendingIntents.Get(Kind.Service, requestCode, intent, flags);
 
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>

@@ -28,11 +28,8 @@ namespace Android.App
 
         public void StopForeground(bool removeNotification) => Host.StopForeground(this, removeNotification);
 
-        public void StopForeground(StopForegroundFlags flags) => Host.StopForeground(this, flags == StopForegroundFlags.Remove);
-
         public void StopSelf() => Host.StopSelf(this);
 
-        public void StopSelf(int startId) => Host.StopSelf(this);
     }
 
     public enum StartCommandResult
@@ -50,9 +47,4 @@ namespace Android.App
         Retry = 2,
     }
 
-    public enum StopForegroundFlags
-    {
-        Detach = 2,
-        Remove = 1,
-    }
 }

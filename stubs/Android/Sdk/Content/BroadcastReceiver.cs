@@ -15,11 +15,8 @@ namespace Android.Content
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class BroadcastReceiverAttribute : Attribute
     {
-        public bool Enabled { get; set; } = true;
         public bool Exported { get; set; }
-        public string Label { get; set; }
         public string Name { get; set; }
-        public string Permission { get; set; }
     }
 
     public class IntentFilter : Java.Lang.Object
@@ -28,7 +25,6 @@ namespace Android.Content
         private readonly List<string> _categories = new List<string>();
         private readonly List<string> _schemes = new List<string>();
         private readonly List<string> _hosts = new List<string>();
-        private readonly List<string> _types = new List<string>();
 
         public IntentFilter()
         {
@@ -38,14 +34,6 @@ namespace Android.Content
         {
             AddAction(action);
         }
-
-        public int Priority { get; set; }
-
-        public int CountActions() => _actions.Count;
-
-        public string GetAction(int index) => _actions[index];
-
-        public bool HasAction(string action) => _actions.Contains(action);
 
         public void AddAction(string action) => _actions.Add(action);
 
@@ -57,9 +45,7 @@ namespace Android.Content
 
         public void AddDataAuthority(string host, string port) => _hosts.Add(host);
 
-        public void AddDataType(string type) => _types.Add(type);
-
-        /// <summary>Android's IntentFilter.match, reduced to action, categories, scheme, host and type.</summary>
+        /// <summary>Android's IntentFilter.match, reduced to action, categories, data scheme and host.</summary>
         internal bool Matches(Intent intent)
         {
             if (intent.Action == null ? _actions.Count == 0 : !_actions.Contains(intent.Action))
@@ -92,22 +78,7 @@ namespace Android.Content
                 }
             }
 
-            if (_types.Count == 0 ? intent.Type != null : !_types.Any(t => MatchesType(t, intent.Type)))
-            {
-                return false;
-            }
-
-            return true;
-        }
-
-        private static bool MatchesType(string filterType, string type)
-        {
-            if (type == null)
-            {
-                return false;
-            }
-            return filterType == type || filterType == "*/*"
-                || (filterType.EndsWith("/*") && type.StartsWith(filterType.Substring(0, filterType.Length - 1)));
+            return intent.Type == null;
         }
     }
 }

@@ -29,8 +29,6 @@ namespace Android.Content
 
         public virtual AssetManager Assets => Host.Resources.Assets;
 
-        public virtual Context ApplicationContext => Host.Application;
-
         public virtual Looper MainLooper => Host.MainLooper;
 
         /// <summary>The app's private files folder.</summary>
@@ -46,13 +44,7 @@ namespace Android.Content
 
         public virtual ComponentName StartService(Intent service) => Host.StartService(service);
 
-        public virtual ComponentName StartForegroundService(Intent service) => Host.StartService(service);
-
-        public virtual bool StopService(Intent service) => Host.StopService(service);
-
         public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => Host.BindService(service, conn, flags);
-
-        public virtual void UnbindService(IServiceConnection conn) => Host.UnbindService(conn);
 
         public virtual void SendBroadcast(Intent intent) => Host.Broadcast(intent);
 
@@ -63,18 +55,6 @@ namespace Android.Content
 
     public class ContextWrapper : Context
     {
-        public ContextWrapper()
-        {
-        }
-
-        public ContextWrapper(Context @base)
-        {
-            BaseContext = @base;
-        }
-
-        public Context BaseContext { get; private set; }
-
-        protected virtual void AttachBaseContext(Context @base) => BaseContext = @base;
     }
 
     public interface IServiceConnection : IJavaObject

@@ -16,14 +16,11 @@ namespace Android.Content
         public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
         public const string ActionDateChanged = "android.intent.action.DATE_CHANGED";
         public const string ActionTimeSet = "android.intent.action.TIME_SET";
-        public const string ActionTimeChanged = "android.intent.action.TIME_SET";
         public const string ActionTimezoneChanged = "android.intent.action.TIMEZONE_CHANGED";
-        public const string ActionHeadsetPlug = "android.intent.action.HEADSET_PLUG";
         public const string CategoryDefault = "android.intent.category.DEFAULT";
         public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
         public const string CategoryLauncher = "android.intent.category.LAUNCHER";
         public const string ExtraKeyEvent = "android.intent.extra.KEY_EVENT";
-        public const string ExtraText = "android.intent.extra.TEXT";
 
         private readonly List<string> _categories = new List<string>();
         private Bundle _extras;
@@ -46,12 +43,6 @@ namespace Android.Content
         public Intent(Context packageContext, Type type)
         {
             SetClass(packageContext, type);
-        }
-
-        public Intent(string action, Android.Net.Uri uri, Context packageContext, Type type) : this(packageContext, type)
-        {
-            Action = action;
-            Data = uri;
         }
 
         public Intent(Intent o)
@@ -95,18 +86,6 @@ namespace Android.Content
             return this;
         }
 
-        public Intent SetData(Android.Net.Uri data)
-        {
-            Data = data;
-            return this;
-        }
-
-        public Intent SetPackage(string packageName)
-        {
-            Package = packageName;
-            return this;
-        }
-
         public Intent SetComponent(ComponentName component)
         {
             Component = component;
@@ -144,42 +123,20 @@ namespace Android.Content
 
         public bool HasCategory(string category) => _categories.Contains(category);
 
-        public void RemoveCategory(string category) => _categories.Remove(category);
-
         private Bundle Bag => _extras ?? (_extras = new Bundle());
 
         public Intent PutExtra(string name, string value) { Bag.PutString(name, value); return this; }
         public Intent PutExtra(string name, int value) { Bag.PutInt(name, value); return this; }
-        public Intent PutExtra(string name, long value) { Bag.PutLong(name, value); return this; }
-        public Intent PutExtra(string name, bool value) { Bag.PutBoolean(name, value); return this; }
-        public Intent PutExtra(string name, double value) { Bag.PutDouble(name, value); return this; }
-        public Intent PutExtra(string name, string[] value) { Bag.PutStringArray(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { Bag.PutParcelable(name, value); return this; }
 
-        public Intent PutExtras(Bundle extras)
+        public Intent ReplaceExtras(Intent src)
         {
-            Bag.PutAll(extras);
+            _extras = src._extras == null ? null : new Bundle(src._extras);
             return this;
         }
-
-        public Intent ReplaceExtras(Bundle extras)
-        {
-            _extras = extras == null ? null : new Bundle(extras);
-            return this;
-        }
-
-        public Intent ReplaceExtras(Intent src) => ReplaceExtras(src._extras);
-
-        public void RemoveExtra(string name) => _extras?.Remove(name);
-
-        public bool HasExtra(string name) => _extras?.ContainsKey(name) == true;
 
         public string GetStringExtra(string name) => _extras?.GetString(name);
         public int GetIntExtra(string name, int defaultValue) => _extras == null ? defaultValue : _extras.GetInt(name, defaultValue);
-        public long GetLongExtra(string name, long defaultValue) => _extras == null ? defaultValue : _extras.GetLong(name, defaultValue);
-        public bool GetBooleanExtra(string name, bool defaultValue) => _extras == null ? defaultValue : _extras.GetBoolean(name, defaultValue);
-        public double GetDoubleExtra(string name, double defaultValue) => _extras == null ? defaultValue : _extras.GetDouble(name, defaultValue);
-        public string[] GetStringArrayExtra(string name) => _extras?.GetStringArray(name);
         public IParcelable GetParcelableExtra(string name) => _extras?.GetParcelable(name);
 
         /// <summary>Android's Intent.filterEquals: same action, data, type, package, component and categories.</summary>

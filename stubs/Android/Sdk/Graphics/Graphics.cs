@@ -19,10 +19,6 @@ namespace Android.Graphics
         public string Source { get; }
         public int Width { get; }
         public int Height { get; }
-
-        public void Recycle()
-        {
-        }
     }
 
     public static class BitmapFactory
@@ -66,18 +62,10 @@ namespace Android.Graphics
 
         public static Typeface Default { get; } = new Typeface("sans-serif", TypefaceStyle.Normal);
         public static Typeface DefaultBold { get; } = new Typeface("sans-serif", TypefaceStyle.Bold);
-        public static Typeface SansSerif { get; } = Default;
-        public static Typeface Monospace { get; } = new Typeface("monospace", TypefaceStyle.Normal);
 
         /// <summary>The family name, or the asset path of a font loaded from assets.</summary>
         public string Family { get; }
         public TypefaceStyle Style { get; }
-        public bool IsBold => (Style & TypefaceStyle.Bold) != 0;
-        public bool IsItalic => (Style & TypefaceStyle.Italic) != 0;
-
-        public static Typeface Create(string familyName, TypefaceStyle style) => new Typeface(familyName ?? "sans-serif", style);
-
-        public static Typeface Create(Typeface family, TypefaceStyle style) => new Typeface(family?.Family ?? "sans-serif", style);
 
         public static Typeface CreateFromAsset(AssetManager mgr, string path)
         {
@@ -100,13 +88,9 @@ namespace Android.Graphics
             _argb = argb;
         }
 
-        public Color(byte r, byte g, byte b, byte a = 255)
+        public Color(int r, int g, int b, int a = 255)
         {
-            _argb = (a << 24) | (r << 16) | (g << 8) | b;
-        }
-
-        public Color(int r, int g, int b, int a = 255) : this((byte)r, (byte)g, (byte)b, (byte)a)
-        {
+            _argb = ((a & 255) << 24) | ((r & 255) << 16) | ((g & 255) << 8) | (b & 255);
         }
 
         public byte A => (byte)(_argb >> 24);
@@ -115,15 +99,6 @@ namespace Android.Graphics
         public byte B => (byte)_argb;
 
         public static Color Black => new Color(unchecked((int)0xFF000000));
-        public static Color White => new Color(unchecked((int)0xFFFFFFFF));
-        public static Color Transparent => new Color(0);
-
-        public static Color Argb(int alpha, int red, int green, int blue) => new Color(red, green, blue, alpha);
-
-        public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
-
-        public int ToArgb() => _argb;
-
         public static explicit operator int(Color color) => color._argb;
 
         public override string ToString() => $"#{(uint)_argb:X8}";

@@ -9,29 +9,9 @@ namespace Java.IO
             Path = pathname ?? throw new System.ArgumentNullException(nameof(pathname));
         }
 
-        public File(File parent, string child) : this(System.IO.Path.Combine(parent.Path, child))
-        {
-        }
-
         public string Path { get; }
 
         public string AbsolutePath => System.IO.Path.GetFullPath(Path);
-
-        public string Name => System.IO.Path.GetFileName(Path);
-
-        public bool Exists() => System.IO.File.Exists(Path) || System.IO.Directory.Exists(Path);
-
-        public bool IsDirectory => System.IO.Directory.Exists(Path);
-
-        public bool Mkdirs()
-        {
-            if (Exists())
-            {
-                return false;
-            }
-            System.IO.Directory.CreateDirectory(Path);
-            return true;
-        }
 
         public override string ToString() => Path;
     }

@@ -1,7 +1,5 @@
-// Stands in for Android's android.media.AudioManager (audio focus is always granted: nothing else
-// plays on this device) and RingtoneManager (the default sounds' URIs).
-using Android.Runtime;
-
+// Stands in for Android's android.media.AudioManager (the broadcast sent when headphones are
+// unplugged) and RingtoneManager (the default sounds' URIs).
 namespace Android.Media
 {
     public class AudioManager : Java.Lang.Object
@@ -11,41 +9,6 @@ namespace Android.Media
         internal AudioManager()
         {
         }
-
-        public AudioFocusRequest RequestAudioFocus(IOnAudioFocusChangeListener listener, Stream streamType, AudioFocus durationHint) => AudioFocusRequest.Granted;
-
-        public AudioFocusRequest AbandonAudioFocus(IOnAudioFocusChangeListener listener) => AudioFocusRequest.Granted;
-
-        public interface IOnAudioFocusChangeListener : IJavaObject
-        {
-            void OnAudioFocusChange(AudioFocus focusChange);
-        }
-    }
-
-    public enum Stream
-    {
-        VoiceCall = 0,
-        System = 1,
-        Ring = 2,
-        Music = 3,
-        Alarm = 4,
-        Notification = 5,
-    }
-
-    public enum AudioFocus
-    {
-        Gain = 1,
-        GainTransient = 2,
-        GainTransientMayDuck = 3,
-        Loss = -1,
-        LossTransient = -2,
-        LossTransientCanDuck = -3,
-    }
-
-    public enum AudioFocusRequest
-    {
-        Failed = 0,
-        Granted = 1,
     }
 
     public enum RingtoneType

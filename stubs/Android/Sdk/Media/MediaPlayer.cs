@@ -10,7 +10,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Android.App;
-using Android.Content;
 
 namespace Android.Media
 {
@@ -57,8 +56,6 @@ namespace Android.Media
 
         /// <summary>The URL being played (not an Android member; what the device would be playing).</summary>
         public string DataSource => _url;
-
-        public bool Looping { get; set; }
 
         public bool IsPlaying
         {
@@ -107,16 +104,6 @@ namespace Android.Media
                 _url = path;
                 _state = PlayerState.Initialized;
             }
-        }
-
-        public void SetDataSource(Context context, Android.Net.Uri uri) => SetDataSource(uri.ToString());
-
-        public void SetAudioStreamType(Stream streamtype)
-        {
-        }
-
-        public void SetVolume(float leftVolume, float rightVolume)
-        {
         }
 
         /// <summary>Reads the URL on the calling thread; throws IOException when it cannot be read.</summary>
@@ -328,13 +315,6 @@ namespace Android.Media
                 {
                     if (generation != _generation || _state != PlayerState.Started)
                     {
-                        return;
-                    }
-                    if (Looping)
-                    {
-                        _positionMillis = 0;
-                        _startedAt = _host.Clock.CurrentTimeMillis;
-                        ScheduleEnd();
                         return;
                     }
                     _positionMillis = _durationMillis;

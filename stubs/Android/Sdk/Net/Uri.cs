@@ -1,7 +1,6 @@
 // Stands in for Android's android.net.Uri: an immutable URI reference parsed leniently, as Android
 // does (a custom scheme with an empty host, "nhkwrjand://?view=clip", is a valid one).
 using System;
-using System.Linq;
 
 namespace Android.Net
 {
@@ -17,7 +16,6 @@ namespace Android.Net
             var hash = rest.IndexOf('#');
             if (hash >= 0)
             {
-                Fragment = Decode(rest.Substring(hash + 1));
                 rest = rest.Substring(0, hash);
             }
 
@@ -32,7 +30,7 @@ namespace Android.Net
             var question = rest.IndexOf('?');
             if (question >= 0)
             {
-                EncodedQuery = rest.Substring(question + 1);
+                Query = System.Uri.UnescapeDataString(rest.Substring(question + 1));
                 rest = rest.Substring(0, question);
             }
 
@@ -44,77 +42,34 @@ namespace Android.Net
                 rest = end < 0 ? "" : rest.Substring(end);
             }
 
-            Path = Decode(rest);
+            Path = System.Uri.UnescapeDataString(rest);
         }
 
         public static Uri Parse(string uriString) => new Uri(uriString);
-
-        public static Uri FromParts(string scheme, string ssp, string fragment) =>
-            new Uri(scheme + ":" + ssp + (fragment == null ? "" : "#" + fragment));
 
         public string Scheme { get; }
 
         public string Authority { get; }
 
+        /// <summary>The authority without user info and port ("" for "nhkwrjand://?view=clip").</summary>
         public string Host
-        {
-            get
-            {
-                if (Authority == null)
-                {
-                    return null;
-                }
-                var host = Authority.Substring(Authority.IndexOf('@') + 1);
-                var port = host.LastIndexOf(':');
-                return port >= 0 && !host.EndsWith("]") ? host.Substring(0, port) : host;
-            }
-        }
-
-        public int Port
         {
             get
             {
                 var host = Authority?.Substring(Authority.IndexOf('@') + 1);
                 var port = host?.LastIndexOf(':') ?? -1;
-                return port >= 0 && int.TryParse(host.Substring(port + 1), out var value) ? value : -1;
+                return port >= 0 && !host.EndsWith("]") ? host.Substring(0, port) : host;
             }
         }
 
         public string Path { get; }
 
-        public string EncodedQuery { get; }
-
-        public string Query => EncodedQuery == null ? null : Decode(EncodedQuery);
-
-        public string Fragment { get; }
-
-        public bool IsHierarchical => Scheme == null || _text.Substring(Scheme.Length + 1).StartsWith("/");
-
-        public string GetQueryParameter(string key)
-        {
-            if (EncodedQuery == null)
-            {
-                return null;
-            }
-
-            foreach (var pair in EncodedQuery.Split('&'))
-            {
-                var eq = pair.IndexOf('=');
-                var name = eq < 0 ? pair : pair.Substring(0, eq);
-                if (Decode(name) == key)
-                {
-                    return eq < 0 ? "" : Decode(pair.Substring(eq + 1).Replace('+', ' '));
-                }
-            }
-            return null;
-        }
+        public string Query { get; }
 
         public override string ToString() => _text;
 
         public override bool Equals(object obj) => obj is Uri other && other._text == _text;
 
         public override int GetHashCode() => _text.GetHashCode();
-
-        private static string Decode(string s) => s.Contains('%') ? System.Uri.UnescapeDataString(s) : s;
     }
 }

@@ -4,11 +4,7 @@ namespace Android.OS
 {
     public static class Build
     {
-        public static string Manufacturer => "Google";
-        public static string Brand => "google";
         public static string Model => "Pixel 3";
-        public static string Device => "blueline";
-        public static string Product => "blueline";
         public static string Id => "PQ3A.190801.002";
 
         public static class VERSION

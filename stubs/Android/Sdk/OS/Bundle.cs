@@ -35,17 +35,11 @@ namespace Android.OS
             }
         }
 
-        public int Size() => _values.Count;
-
         public bool IsEmpty => _values.Count == 0;
-
-        public ICollection<string> KeySet() => _values.Keys.ToList();
 
         public bool ContainsKey(string key) => _values.ContainsKey(key);
 
         public void Remove(string key) => _values.Remove(key);
-
-        public void Clear() => _values.Clear();
 
         public void PutAll(Bundle other)
         {
@@ -55,25 +49,18 @@ namespace Android.OS
             }
         }
 
-        internal void Put(string key, object value) => _values[key] = value;
-
         public object Get(string key) => _values.TryGetValue(key, out var value) ? value : null;
 
         public void PutString(string key, string value) => _values[key] = value;
         public void PutInt(string key, int value) => _values[key] = value;
         public void PutLong(string key, long value) => _values[key] = value;
-        public void PutBoolean(string key, bool value) => _values[key] = value;
-        public void PutDouble(string key, double value) => _values[key] = value;
         public void PutStringArray(string key, string[] value) => _values[key] = value;
         public void PutIntArray(string key, int[] value) => _values[key] = value;
         public void PutParcelable(string key, IParcelable value) => _values[key] = value;
 
         public string GetString(string key) => Get(key) as string;
-        public string GetString(string key, string defaultValue) => Get(key) as string ?? defaultValue;
         public int GetInt(string key, int defaultValue = 0) => Get(key) is int v ? v : defaultValue;
         public long GetLong(string key, long defaultValue = 0) => Get(key) is long v ? v : defaultValue;
-        public bool GetBoolean(string key, bool defaultValue = false) => Get(key) is bool v ? v : defaultValue;
-        public double GetDouble(string key, double defaultValue = 0) => Get(key) is double v ? v : defaultValue;
         public string[] GetStringArray(string key) => Get(key) as string[];
         public int[] GetIntArray(string key) => Get(key) as int[];
         public IParcelable GetParcelable(string key) => Get(key) as IParcelable;

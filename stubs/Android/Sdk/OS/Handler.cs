@@ -28,28 +28,11 @@ namespace Android.OS
 
         public bool PostDelayed(Action action, long delayMillis)
         {
-            Looper.PostAt(AndroidHost.Current.Clock.CurrentTimeMillis + Math.Max(0, delayMillis), action, new HandlerToken(this, action));
+            Looper.PostAt(AndroidHost.Current.Clock.CurrentTimeMillis + Math.Max(0, delayMillis), action);
             return true;
         }
 
         public bool PostDelayed(Java.Lang.IRunnable runnable, long delayMillis) => PostDelayed(runnable.Run, delayMillis);
 
-        public void RemoveCallbacks(Action action) => Looper.RemoveTimed(new HandlerToken(this, action));
-
-        private sealed class HandlerToken
-        {
-            private readonly Handler _handler;
-            private readonly Action _action;
-
-            public HandlerToken(Handler handler, Action action)
-            {
-                _handler = handler;
-                _action = action;
-            }
-
-            public override bool Equals(object obj) => obj is HandlerToken t && t._handler == _handler && t._action == _action;
-
-            public override int GetHashCode() => _action.GetHashCode();
-        }
     }
 }

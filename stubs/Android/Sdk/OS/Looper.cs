@@ -54,8 +54,6 @@ namespace Android.OS
 
         public static Looper MainLooper => AndroidHost.Current?.MainLooper;
 
-        public static Looper MyLooper() => MainLooper != null && MainLooper.IsCurrentThread ? MainLooper : null;
-
         public Thread Thread { get; }
 
         public bool IsCurrentThread => Thread.CurrentThread == Thread;

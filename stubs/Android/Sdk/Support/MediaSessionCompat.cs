@@ -42,8 +42,6 @@ namespace Android.Support.V4.Media.Session
 
         public int Flags { get; private set; }
 
-        public bool IsReleased { get; private set; }
-
         /// <summary>Where media keys go when no callback handles them (the receiver named at construction).</summary>
         public ComponentName MediaButtonReceiver { get; private set; }
 
@@ -70,14 +68,9 @@ namespace Android.Support.V4.Media.Session
 
         public void SetMetadata(Android.Support.V4.Media.MediaMetadataCompat metadata) => Metadata = metadata;
 
-        public void SetMediaButtonReceiver(PendingIntent mbr)
-        {
-        }
-
         public void Release()
         {
             Active = false;
-            IsReleased = true;
             lock (_host.MediaSessionList)
             {
                 _host.MediaSessionList.Remove(this);
@@ -282,11 +275,6 @@ namespace Android.Support.V4.Media
         public const string MetadataKeyArtist = "android.media.metadata.ARTIST";
         public const string MetadataKeyAlbum = "android.media.metadata.ALBUM";
         public const string MetadataKeyDuration = "android.media.metadata.DURATION";
-        public const string MetadataKeyAlbumArt = "android.media.metadata.ALBUM_ART";
-        public const string MetadataKeyArt = "android.media.metadata.ART";
-        public const string MetadataKeyDisplayTitle = "android.media.metadata.DISPLAY_TITLE";
-        public const string MetadataKeyDisplaySubtitle = "android.media.metadata.DISPLAY_SUBTITLE";
-        public const string MetadataKeyMediaUri = "android.media.metadata.MEDIA_URI";
 
         private readonly Bundle _values;
 
@@ -295,15 +283,9 @@ namespace Android.Support.V4.Media
             _values = values;
         }
 
-        public Bundle Bundle => new Bundle(_values);
-
-        public bool ContainsKey(string key) => _values.ContainsKey(key);
-
         public string GetString(string key) => _values.GetString(key);
 
         public long GetLong(string key) => _values.GetLong(key);
-
-        public Bitmap GetBitmap(string key) => _values.Get(key) as Bitmap;
 
         public class Builder : Java.Lang.Object
         {
@@ -318,12 +300,6 @@ namespace Android.Support.V4.Media
             public Builder PutLong(string key, long value)
             {
                 _values.PutLong(key, value);
-                return this;
-            }
-
-            public Builder PutBitmap(string key, Bitmap value)
-            {
-                _values.Put(key, value);
                 return this;
             }
 
@@ -363,8 +339,6 @@ namespace Android.Support.V4.Media.App
                 CancelButtonIntent = pendingIntent;
                 return this;
             }
-
-            public MediaStyle SetShowCancelButton(bool show) => this;
 
             public MediaStyle SetShowActionsInCompactView(params int[] actions)
             {

@@ -12,10 +12,6 @@ namespace Android.Support.V4.App
     public class NotificationCompat : Java.Lang.Object
     {
         public const int VisibilityPublic = 1;
-        public const int VisibilityPrivate = 0;
-        public const int VisibilitySecret = -1;
-        public const int PriorityHigh = 1;
-        public const int PriorityDefault = 0;
 
         public class Builder : Java.Lang.Object
         {
@@ -26,9 +22,7 @@ namespace Android.Support.V4.App
             private string _text;
             private string _ticker;
             private PendingIntent _contentIntent;
-            private PendingIntent _deleteIntent;
             private bool _ongoing;
-            private bool _autoCancel;
             private bool _showWhen = true;
             private int _priority;
             private int _visibility;
@@ -62,9 +56,7 @@ namespace Android.Support.V4.App
             public Builder SetContentText(string text) { _text = text; return this; }
             public Builder SetTicker(string tickerText) { _ticker = tickerText; return this; }
             public Builder SetContentIntent(PendingIntent intent) { _contentIntent = intent; return this; }
-            public Builder SetDeleteIntent(PendingIntent intent) { _deleteIntent = intent; return this; }
             public Builder SetOngoing(bool ongoing) { _ongoing = ongoing; return this; }
-            public Builder SetAutoCancel(bool autoCancel) { _autoCancel = autoCancel; return this; }
             public Builder SetShowWhen(bool show) { _showWhen = show; return this; }
             public Builder SetPriority(int pri) { _priority = pri; return this; }
             public Builder SetVisibility(int visibility) { _visibility = visibility; return this; }
@@ -75,8 +67,6 @@ namespace Android.Support.V4.App
                 return this;
             }
 
-            public Builder AddAction(int icon, string title, PendingIntent intent) => AddAction(new Action(icon, title, intent));
-
             public Notification Build()
             {
                 var notification = new Notification
@@ -86,7 +76,6 @@ namespace Android.Support.V4.App
                     LargeIcon = _largeIcon,
                     TickerText = _ticker,
                     ContentIntent = _contentIntent,
-                    DeleteIntent = _deleteIntent,
                     Priority = _priority,
                     Visibility = (NotificationVisibility)_visibility,
                     When = _showWhen ? Android.App.AndroidHost.Current?.Clock.CurrentTimeMillis ?? 0 : 0,
@@ -95,10 +84,6 @@ namespace Android.Support.V4.App
                 if (_ongoing)
                 {
                     notification.Flags |= NotificationFlags.OngoingEvent;
-                }
-                if (_autoCancel)
-                {
-                    notification.Flags |= NotificationFlags.AutoCancel;
                 }
                 if (_title != null)
                 {
@@ -208,9 +193,5 @@ namespace Android.Support.V4.App
         public void Notify(int id, Notification notification) => _manager.Notify(id, notification);
 
         public void Cancel(int id) => _manager.Cancel(id);
-
-        public void CancelAll() => _manager.CancelAll();
-
-        public bool AreNotificationsEnabled() => true;
     }
 }

@@ -30,8 +30,6 @@ namespace Android.Text
     public interface ISpannable : ISpanned
     {
         void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags);
-
-        void RemoveSpan(Java.Lang.Object what);
     }
 
     public enum SpanTypes
@@ -62,11 +60,9 @@ namespace Android.Text
             {
                 throw new System.IndexOutOfRangeException($"setSpan ({start} ... {end}) ends beyond length {_text.Length}");
             }
-            RemoveSpan(what);
+            _spans.RemoveAll(s => s.What == what);
             _spans.Add((what, start, end, flags));
         }
-
-        public void RemoveSpan(Java.Lang.Object what) => _spans.RemoveAll(s => s.What == what);
 
         /// <summary>The spans that overlap start..end, in the order they were set.</summary>
         public Java.Lang.Object[] GetSpans(int start, int end) =>
@@ -81,8 +77,6 @@ namespace Android.Text
 
     public static class TextUtils
     {
-        public static bool IsEmpty(string str) => string.IsNullOrEmpty(str);
-
         public sealed class TruncateAt : Java.Lang.Object
         {
             private readonly string _name;
@@ -92,10 +86,7 @@ namespace Android.Text
                 _name = name;
             }
 
-            public static TruncateAt Start { get; } = new TruncateAt("START");
-            public static TruncateAt Middle { get; } = new TruncateAt("MIDDLE");
             public static TruncateAt End { get; } = new TruncateAt("END");
-            public static TruncateAt Marquee { get; } = new TruncateAt("MARQUEE");
 
             public override string ToString() => _name;
         }
@@ -114,8 +105,6 @@ namespace Android.Graphics
         public int Color { get; set; }
 
         public bool UnderlineText { get; set; }
-
-        public float TextSize { get; set; }
     }
 }
 

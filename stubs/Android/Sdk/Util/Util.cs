@@ -17,12 +17,10 @@ namespace Android.Util
 
     public static class Log
     {
-        public static int Verbose(string tag, string msg) => Write(LogPriority.Verbose, tag, msg);
         public static int Debug(string tag, string msg) => Write(LogPriority.Debug, tag, msg);
         public static int Debug(string tag, string format, params object[] args) => Write(LogPriority.Debug, tag, Format(format, args));
         public static int Info(string tag, string msg) => Write(LogPriority.Info, tag, msg);
         public static int Info(string tag, string format, params object[] args) => Write(LogPriority.Info, tag, Format(format, args));
-        public static int Warn(string tag, string msg) => Write(LogPriority.Warn, tag, msg);
         public static int Error(string tag, string msg) => Write(LogPriority.Error, tag, msg);
         public static int Error(string tag, string format, params object[] args) => Write(LogPriority.Error, tag, Format(format, args));
 
@@ -49,37 +47,17 @@ namespace Android.Util
     public class DisplayMetrics : Java.Lang.Object
     {
         public float Density { get; set; }
-        public DisplayMetricsDensity DensityDpi { get; set; }
         public float ScaledDensity { get; set; }
         public int WidthPixels { get; set; }
         public int HeightPixels { get; set; }
-        public float Xdpi { get; set; }
-        public float Ydpi { get; set; }
 
         public void SetToDevice()
         {
             Density = 2.75f;
-            DensityDpi = DisplayMetricsDensity.D440;
             ScaledDensity = 2.75f;
             WidthPixels = 1080;
             HeightPixels = 2160;
-            Xdpi = 442.451f;
-            Ydpi = 443.345f;
         }
-    }
-
-    public enum DisplayMetricsDensity
-    {
-        Low = 120,
-        Medium = 160,
-        Tv = 213,
-        High = 240,
-        Xhigh = 320,
-        D400 = 400,
-        D420 = 420,
-        D440 = 440,
-        Xxhigh = 480,
-        Xxxhigh = 640,
     }
 
     public enum ComplexUnitType
@@ -87,9 +65,6 @@ namespace Android.Util
         Px = 0,
         Dip = 1,
         Sp = 2,
-        Pt = 3,
-        In = 4,
-        Mm = 5,
     }
 
     public static class TypedValue
@@ -101,10 +76,7 @@ namespace Android.Util
                 case ComplexUnitType.Px: return value;
                 case ComplexUnitType.Dip: return value * metrics.Density;
                 case ComplexUnitType.Sp: return value * metrics.ScaledDensity;
-                case ComplexUnitType.Pt: return value * metrics.Xdpi / 72f;
-                case ComplexUnitType.In: return value * metrics.Xdpi;
-                case ComplexUnitType.Mm: return value * metrics.Xdpi / 25.4f;
-                default: return 0;
+                default: return value;
             }
         }
     }

@@ -21,65 +21,16 @@ namespace Android.Views
 
         public Java.Lang.Object Tag { get; set; }
 
-        public ViewStates Visibility { get; set; }
-
         public bool Enabled { get; set; } = true;
 
         public TextDirection TextDirection { get; set; }
-
-        public ViewGroup Parent { get; internal set; }
-
-        public virtual void Invalidate()
-        {
-        }
-
-        public virtual void RequestLayout()
-        {
-        }
     }
 
     public class ViewGroup : View
     {
-        private readonly System.Collections.Generic.List<View> _children = new System.Collections.Generic.List<View>();
-
         public ViewGroup(Context context) : base(context)
         {
         }
-
-        public int ChildCount => _children.Count;
-
-        public View GetChildAt(int index) => index >= 0 && index < _children.Count ? _children[index] : null;
-
-        public virtual void AddView(View child)
-        {
-            child.Parent?.RemoveView(child);
-            _children.Add(child);
-            child.Parent = this;
-        }
-
-        public virtual void RemoveView(View view)
-        {
-            if (_children.Remove(view))
-            {
-                view.Parent = null;
-            }
-        }
-
-        public virtual void RemoveAllViews()
-        {
-            foreach (var child in _children)
-            {
-                child.Parent = null;
-            }
-            _children.Clear();
-        }
-    }
-
-    public enum ViewStates
-    {
-        Visible = 0,
-        Invisible = 4,
-        Gone = 8,
     }
 
     public class KeyEvent : Java.Lang.Object, Android.OS.IParcelable
@@ -161,8 +112,6 @@ namespace Android.Views
         internal Display()
         {
         }
-
-        public int DisplayId => 0;
 
         public void GetMetrics(DisplayMetrics outMetrics) => outMetrics.SetToDevice();
     }

@@ -68,10 +68,6 @@ namespace Android.Webkit
                 Android.App.AndroidHost.Current?.Post(() => resultCallback.OnReceiveValue(null));
             }
         }
-
-        public void StopLoading()
-        {
-        }
     }
 
     public interface IValueCallback : Android.Runtime.IJavaObject
@@ -87,9 +83,5 @@ namespace Android.Webkit
         }
 
         public string UserAgentString { get; set; }
-
-        public bool JavaScriptEnabled { get; set; }
-
-        public bool DomStorageEnabled { get; set; }
     }
 }

@@ -49,26 +49,14 @@ namespace Android.Widget
         /// <summary>The lines SetLines fixed (0 when not fixed).</summary>
         public int Lines { get; private set; }
 
-        public int MaxLines { get; set; } = int.MaxValue;
-
         public Android.Text.TextUtils.TruncateAt Ellipsize { get; set; }
 
         public IMovementMethod MovementMethod { get; set; }
 
-        public Color CurrentTextColor { get; private set; } = Color.Black;
-
         public void SetTextSize(ComplexUnitType unit, float size) =>
             TextSize = TypedValue.ApplyDimension(unit, size, Context?.Resources.DisplayMetrics ?? Device());
 
-        public void SetLines(int lines)
-        {
-            Lines = lines;
-            MaxLines = lines;
-        }
-
-        public void SetSingleLine(bool singleLine) => SetLines(singleLine ? 1 : 0);
-
-        public void SetTextColor(Color color) => CurrentTextColor = color;
+        public void SetLines(int lines) => Lines = lines;
 
         private static DisplayMetrics Device()
         {

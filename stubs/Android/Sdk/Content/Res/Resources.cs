@@ -66,11 +66,6 @@ namespace Android.Content.Res
             return value;
         }
 
-        public string GetResourceEntryName(int id) => Name(id, null);
-
-        public int GetIdentifier(string name, string defType, string defPackage) =>
-            _ids.Where(p => p.Value.Name == name && (defType == null || p.Value.Kind == defType)).Select(p => p.Key).FirstOrDefault();
-
         /// <summary>The file of a drawable id (any density folder), or null.</summary>
         internal string DrawablePath(int id)
         {
@@ -169,14 +164,6 @@ namespace Android.Content.Res
                 throw new FileNotFoundException(fileName, path);
             }
             return File.OpenRead(path);
-        }
-
-        public string[] List(string path)
-        {
-            var dir = Path.Combine(_root, path);
-            return Directory.Exists(dir)
-                ? Directory.GetFileSystemEntries(dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray()
-                : new string[0];
         }
 
         internal bool Exists(string fileName) => File.Exists(Path.Combine(_root, fileName));
