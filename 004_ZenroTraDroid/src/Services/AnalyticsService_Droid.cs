@@ -98,7 +98,7 @@ namespace ZenroTra.Droid.Services
         /// </summary>
         public override void RePlayHeartBeat()
         {
-            _videoPlayerPlugin.TrackPlay();
+            _videoPlayerPlugin?.TrackPlay();
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace ZenroTra.Droid.Services
         /// </summary>
         public override void PauseHeartBeat()
         {
-            _videoPlayerPlugin.TrackPause();
+            _videoPlayerPlugin?.TrackPause();
         }
 
         /// <summary>
