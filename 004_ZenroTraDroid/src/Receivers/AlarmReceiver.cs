@@ -207,7 +207,7 @@ namespace ZenroTra.Droid.Receivers
                 resultIntent.PutExtra("intentExtraProgramIdKey", notificationData.ProgramId);
             }
 
-            var contentIntent = PendingIntent.GetActivity(Android.App.Application.Context, 0, resultIntent, 0);
+            var contentIntent = PendingIntent.GetActivity(Android.App.Application.Context, hashCode, resultIntent, 0);
 
             var icon = Resource.Drawable.ic_stat_notifications;
             // If the SDK string fails to parse, sdkInt stays 0. Then neither the Lollipop icon nor

@@ -82,7 +82,7 @@ namespace ZenroTra.Core.Services
             {
                 // Removes and saves before dropping the alarm; any failure among the three is
                 // reported as one generic exception, and the steps already done are not undone.
-                Notification.Notifications.Remove(data);
+                Notification.Notifications.Remove(Notification.Notifications.First(x => x.LangKey == data.LangKey && x.StartTime == data.StartTime && x.Title == data.Title));
                 await SaveNotifications(Notification.SerializeNotification);
                 Alarm.DeleteNotificationAlarm(data);
             }

@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.Content;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+using ZenroTra.Core.Models;
+using ZenroTra.Core.Resources;
+using ZenroTra.Core.Services;
+using ZenroTra.Droid.Services;
+using ZenroTra.Forms.Views.Common;
+using ZenroTra.Forms.Views;
+
+namespace ZenroTra.App.Tests
+{
+    /// <summary>
+    /// The rules the reminder jobs rest on: a programme already over, the file alone in a process
+    /// without the app, a locked screen, several reminder notifications, a link before the checks.
+    /// </summary>
+    public class ReminderRuleTests : ReminderApp
+    {
+        public enum Entry { AlarmInFront, NotificationAppRunning, NotificationAppClosed }
+
+        [Theory]
+        [InlineData(Entry.AlarmInFront)]
+        [InlineData(Entry.NotificationAppRunning)]
+        [InlineData(Entry.NotificationAppClosed)]
+        public void ProgrammeAlreadyOverGivesThePassLiveErrorAndStops(Entry entry)
+        {
+            var device = LaunchToTabs();
+            var now = OpenTimetable().GroupedLiveList.SelectMany(group => group).First(slot => slot.IsNow.Value);
+            Screen.TapItem(now);
+            Assert.True(Plays(now));
+            // A reminder whose programme ended while its alarm could not ring: the alarm set again fires at once.
+            var over = new NotificationData("en", "English", DateTimeOffset.UtcNow.AddHours(-2).ToUnixTimeMilliseconds().ToString(),
+                DateTimeOffset.UtcNow.AddHours(-1).ToUnixTimeMilliseconds().ToString(), "Over", "Sub", now.Url, "p1");
+
+            if (entry == Entry.NotificationAppRunning) device.PressHome();
+            if (entry == Entry.NotificationAppClosed) device.PressBack();
+            device.Invoke(() => new AlarmService_Droid().AddNotificationAlarm(over));
+            if (entry != Entry.AlarmInFront)
+            {
+                Assert.True(Screen.WaitFor(() => device.Notifications.Any(n => n.ChannelId == "default")));
+                device.TapNotification(device.Notifications.Single(n => n.ChannelId == "default").Id);
+            }
+
+            var alert = Screen.WaitForAlert();
+            Assert.Equal((Strings.Common_Error_Message, Strings.Pass_Live_Error_Message), (alert.Title, alert.Message));
+            Screen.Choose(Strings.OK);
+            // The player bar and the playing notification go.
+            Assert.True(Screen.WaitFor(() => Audio.State.Value == AudioState.Stop && device.Notifications.Count == 0));
+        }
+
+        [Fact]
+        public void WithoutTheAppTheReceiversWorkFromTheFileAlone()
+        {
+            var files = NewFilesDir();
+            var oldFormat = Line("Old format", TimeSpan.FromHours(2), fields: 7);
+            File.WriteAllText(Path.Combine(files, "notificationData"), Line("First", TimeSpan.FromHours(1)) + "\n" + oldFormat + "\n");
+            var device = ColdProcess(files);
+
+            // Lines without a program id are not registered again.
+            device.SendBroadcast(new Intent(Intent.ActionDateChanged));
+            Assert.True(Screen.WaitFor(() => device.Alarms.Count == 1));
+            Assert.Equal("First", device.Alarms[0].Intent.GetStringExtra("intentExtraTitleKey"));
+
+            AdvanceTo(device, device.Alarms[0].DueMillis);
+            Assert.True(Screen.WaitFor(() => device.Notifications.Count == 1));
+            Assert.Equal(new[] { string.Format(Strings.Notification_Dialog_Message, "First") }, device.Notifications[0].Lines);
+            // The fired one leaves the file; the others stay, written with their eight fields.
+            Assert.True(Screen.WaitFor(() => ReminderFile(device) == oldFormat + "\t\n"));
+        }
+
+        [Fact]
+        public void LockedScreenGetsTheNotificationInsteadOfTheQuestion()
+        {
+            var device = LaunchToTabs();
+            AddReminder(FutureSlots(OpenTimetable())[0]);
+
+            device.ScreenLocked = true;
+            AdvanceTo(device, device.Alarms.Single().DueMillis);
+
+            Assert.True(Screen.WaitFor(() => device.Notifications.Count == 1));
+            Assert.Null(Screen.Alert);
+        }
+
+        [Fact]
+        public void EachReminderNotificationOpensItsOwnProgramme()
+        {
+            var device = LaunchToTabs();
+            var slots = FutureSlots(OpenTimetable());
+            AddReminder(slots[0]);
+            AddReminder(slots[1]);
+            device.PressHome();
+            AdvanceTo(device, device.Alarms[1].DueMillis);
+            Assert.True(Screen.WaitFor(() => device.Notifications.Count == 2));
+
+            device.TapNotification(device.Notifications.Single(n => n.Lines[0].Contains(slots[1].Title)).Id);
+
+            Assert.True(Plays(slots[1]));
+        }
+
+        [Fact]
+        public void DeepLinkBeforeTheAgreementLeavesTheAgreementInFront()
+        {
+            var device = ColdProcess(NewFilesDir());
+            device.OpenUrl("nhkwrjand://?view=clip");
+
+            Screen.WaitForPage<PrivacyPolicyPage>();
+            Assert.False(Screen.WaitFor(() => Screen.Pages.OfType<AppTabbedPage>().Any(), 1000));
+            Assert.IsType<PrivacyPolicyPage>(Screen.Front);
+        }
+    }
+}
