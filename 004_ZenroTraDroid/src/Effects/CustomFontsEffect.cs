@@ -7,6 +7,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using fs = ZenroTra.Forms.Effects.CustomFonts;
 
+[assembly: ResolutionGroupName("ZenroTra")]
+[assembly: ExportEffect(typeof(ZenroTra.Droid.Effects.CustomFontsEffect), "CustomFontsEffect")]
+
 namespace ZenroTra.Droid.Effects
 {
     /// <summary>

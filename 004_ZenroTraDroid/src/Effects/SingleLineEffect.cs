@@ -3,6 +3,8 @@ using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportEffect(typeof(ZenroTra.Droid.Effects.SingleLineEffect), "SingleLineEffect")]
+
 namespace ZenroTra.Droid.Effects
 {
     public class SingleLineEffect : PlatformEffect

@@ -6,6 +6,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms.Platform.Android.AppCompat;
 
+[assembly: ExportRenderer(typeof(ZenroTra.Forms.Views.Common.AppTabbedPage), typeof(ZenroTra.Droid.Renderers.AppTabbedPageRenderer))]
+
 namespace ZenroTra.Droid.Renderers
 {
     public class AppTabbedPageRenderer : TabbedPageRenderer, TabLayout.IOnTabSelectedListener

@@ -8,6 +8,8 @@ using ZenroTra.Forms.Views.Control;
 using System;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(LinkersLabel), typeof(ZenroTra.Droid.Renderers.LinkersLabelRenderer))]
+
 namespace ZenroTra.Droid.Renderers
 {
     public class LinkersLabelRenderer : Xamarin.Forms.Platform.Android.LabelRenderer

@@ -9,6 +9,8 @@ using ZenroTra.Core.ApplicationObjects;
 using Autofac;
 using ZenroTra.Forms.Views.Control;
 
+[assembly: ExportRenderer(typeof(WebViewer), typeof(ZenroTra.Droid.Renderers.WebViewRender))]
+
 namespace ZenroTra.Droid.Renderers
 {
     public class WebViewRender : WebViewRenderer

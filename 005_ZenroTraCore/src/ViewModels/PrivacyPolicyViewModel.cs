@@ -76,6 +76,7 @@ namespace ZenroTra.Core.ViewModels
                         // on later launches until the config publishes a newer one.
                         storageService.SaveProperty(
                             Constants.AgreementUpdateDatePropertyKey, JsonDataStore.ConfigModel?.Common?.AgreementUpdate);
+                        analytics.Agreement();
 
                         // Only users who have already chosen a language go straight to the tabs;
                         // everyone else is sent to language selection first.
