@@ -4,6 +4,7 @@ using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenroTra.Core.Resources;
 using ZenroTra.Core.ViewModels.Program;
+using ZenroTra.Core.ViewModels.TopInformation;
 using ZenroTra.Forms.Views.Control;
 using ZenroTra.Forms.Views.Program;
 using ZenroTra.Forms.Views.Settings;
@@ -62,6 +63,19 @@ namespace ZenroTra.Screens.Tests
             var programs = ((MainListViewModel)Screen.WaitForPage<MainListPage>().BindingContext).ProgramList;
             Assert.True(Screen.WaitFor(() => programs.Count == 3));
             Assert.DoesNotContain(Screen.Pages, page => page is TopPopupPage);
+        }
+
+        [Fact]
+        public void RebuiltTabsShowEachUnseenNoticeOnce()
+        {
+            var device = LaunchToTabs();
+            Screen.WaitForPage<TopPopupPage>();
+
+            // A deep link rebuilds the tabs; the new program tab shows the notices not yet seen.
+            device.OpenUrl("nhkwrjand://?view=clip");
+            Assert.True(Screen.WaitFor(() => Screen.Pages.OfType<TopPopupPage>().Count() == 2));
+            var notices = ((TopPopupViewModel)Screen.FrontBindingContext).NoticeList;
+            Assert.False(Screen.WaitFor(() => notices.Count != 2, 500), string.Join(" | ", notices.Select(n => n.Message)));
         }
     }
 }

@@ -30,12 +30,13 @@ namespace ZenroTra.Core.DataStores
 
         /// <summary>
         /// Only notices with an id above the last stored one count as unread, listed newest first.
-        /// Update adds without clearing, so a second call duplicates entries.
+        /// Each call lists them anew.
         /// </summary>
         public void Update()
         {
             try
             {
+                Notices.Clear();
                 var displayLastedId = Storage.LoadProperty<double>("lastetNoticeKey");
                 var notices = JsonDataStore.NoticeModel.Notices
                                            .Where(x => x.IdCastDouble > displayLastedId)
