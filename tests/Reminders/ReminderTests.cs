@@ -1,3 +1,4 @@
+using Android.Runtime;
 using System;
 using System.Linq;
 using Android.Content;
@@ -89,6 +90,10 @@ namespace ZenroTra.App.Tests
             device.TapNotification(device.Notifications[0].Id);
 
             Assert.True(Plays(slot));
+            // The heartbeat's channel carries the reminder's programme.
+            var channel = (JniVmObject)((JniVmObject)JniVM.Calls.Last(call => call.Method == "configure"
+                && call.Instance.Class.Name.EndsWith("/AdobeAnalyticsPlugin")).Arguments[0]).GetField("channel");
+            Assert.Contains($";{slot.ProgramId};", channel.Text);
             Assert.Equal(appRunning, device.TopActivity == activity);
             Assert.IsType<TimeTablePage>(Screen.Pages.OfType<AppTabbedPage>().Single().CurrentPage);
         }

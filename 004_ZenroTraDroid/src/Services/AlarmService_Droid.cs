@@ -31,6 +31,7 @@ namespace ZenroTra.Droid.Services
             intent.PutExtra("intentExtraStartTimeKey", notificationData.StartTime);
             intent.PutExtra("intentExtraEndTimeKey", notificationData.EndTime);
             intent.PutExtra("intentExtraUrlKey", notificationData.Url);
+            intent.PutExtra("intentExtraProgramIdKey", notificationData.ProgramId);
             intent.PutExtra("intentExtraHashCodeKey", notificationData.HashCode);
 
             // HashCode is the request code, so each programme has its own alarm and rescheduling

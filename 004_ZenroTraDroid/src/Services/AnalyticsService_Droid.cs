@@ -93,8 +93,8 @@ namespace ZenroTra.Droid.Services
         }
 
         /// <summary>
-        /// Precondition: SendHeartBeat has run and StopHeartBeat has not run since; otherwise
-        /// _videoPlayerPlugin is null.
+        /// Resumes the session SendHeartBeat started; with none running (before any play, or after
+        /// StopHeartBeat) nothing is sent.
         /// </summary>
         public override void RePlayHeartBeat()
         {
@@ -102,7 +102,7 @@ namespace ZenroTra.Droid.Services
         }
 
         /// <summary>
-        /// Same precondition as RePlayHeartBeat: a session must be running.
+        /// Like RePlayHeartBeat, sends nothing when no session is running.
         /// </summary>
         public override void PauseHeartBeat()
         {
