@@ -69,7 +69,7 @@ namespace ZenroTra.Forms
                 if (LaunchViewModel.ConfirmAgreement(storage))
                 {
                     // Privacy policy update confirm phase.
-                    navi.NavigateRootTo("PrivacyPolicy", null);
+                    navi.NavigateRootTo("PrivacyPolicy", PrivacyPolicyViewModel.CreateParam(_notificationData));
                     return;
                 }
 

@@ -9,6 +9,7 @@ using ZenroTra.Core.Resources;
 using ZenroTra.Core.Services;
 using ZenroTra.Droid.Services;
 using ZenroTra.Forms.Views.Common;
+using ZenroTra.Forms.Views.Live;
 using ZenroTra.Forms.Views;
 
 namespace ZenroTra.App.Tests
@@ -98,6 +99,25 @@ namespace ZenroTra.App.Tests
             device.TapNotification(device.Notifications.Single(n => n.Lines[0].Contains(slots[1].Title)).Id);
 
             Assert.True(Plays(slots[1]));
+        }
+
+        [Fact]
+        public void ReminderTappedWhenANewAgreementIsOutPlaysOnceItIsAccepted()
+        {
+            var device = LaunchToTabs();
+            var slot = FutureSlots(OpenTimetable())[0];
+            AddReminder(slot);
+            device.PressBack();
+            AdvanceTo(device, device.Alarms.Single().DueMillis);
+            Assert.True(Screen.WaitFor(() => device.Notifications.Count == 1));
+
+            Server.AgreementUpdate = "20990101";
+            device.TapNotification(device.Notifications[0].Id);
+            Screen.WaitForPage<PrivacyPolicyPage>();
+            Screen.Tap("Continue");
+
+            Assert.True(Plays(slot));
+            Assert.IsType<TimeTablePage>(Screen.Pages.OfType<AppTabbedPage>().Single().CurrentPage);
         }
 
         [Fact]

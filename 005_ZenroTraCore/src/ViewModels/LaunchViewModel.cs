@@ -91,7 +91,7 @@ namespace ZenroTra.Core.ViewModels
                         // Check if agreement update.
                         if (ConfirmAgreement(storageService))
                         {
-                            Navigation.NavigateRootTo("PrivacyPolicy", null);
+                            Navigation.NavigateRootTo("PrivacyPolicy", PrivacyPolicyViewModel.CreateParam((param as LaunchViewModelParam)?.NotificationData));
                         }
                         else
                         {
