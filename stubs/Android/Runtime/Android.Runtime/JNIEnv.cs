@@ -9,11 +9,6 @@ namespace Android.Runtime {
 
 		// Classes, members, references
 
-		public static IntPtr FindClass (string classname)
-		{
-			return JniVM.NewReference (JniVM.FindClass (classname));
-		}
-
 		public static IntPtr FindClass (string className, ref IntPtr cachedJniClassHandle)
 		{
 			if (cachedJniClassHandle != IntPtr.Zero)
@@ -195,9 +190,6 @@ namespace Android.Runtime {
 
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) => (double) (JniVM.Invoke (JniCallKind.Nonvirtual, jobject, jclass, jmethod, parms) ?? 0d);
 		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => (double) (JniVM.Invoke (JniCallKind.Nonvirtual, jobject, jclass, jmethod, JniVM.ToArray (jmethod, parms)) ?? 0d);
-
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => JniVM.Invoke (JniCallKind.Static, IntPtr.Zero, jclass, jmethod, parms);
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => JniVM.Invoke (JniCallKind.Static, IntPtr.Zero, jclass, jmethod, JniVM.ToArray (jmethod, parms));
 
 		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) => (int) (JniVM.Invoke (JniCallKind.Static, IntPtr.Zero, jclass, jmethod, parms) ?? 0);
 		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => (int) (JniVM.Invoke (JniCallKind.Static, IntPtr.Zero, jclass, jmethod, JniVM.ToArray (jmethod, parms)) ?? 0);

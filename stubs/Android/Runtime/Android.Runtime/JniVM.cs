@@ -246,7 +246,8 @@ namespace Android.Runtime {
 			}
 		}
 
-		static string JavaNameOf (Type type)
+		/// <summary>The JNI name of a managed type's Java class: its [Register] name, else one made from its managed name; null for an interface or a non-Java type without [Register].</summary>
+		public static string JavaNameOf (Type type)
 		{
 			var register = type.GetCustomAttribute<RegisterAttribute> (false);
 			if (register != null)
@@ -298,6 +299,27 @@ namespace Android.Runtime {
 			lock (Sync)
 				if (references.TryGetValue (handle, out var value))
 					value.peers.Remove (peer);
+		}
+
+		/// <summary>Takes a global reference to <paramref name="value"/> for <paramref name="peer"/>, which becomes its peer; the new handle, or zero for none.</summary>
+		internal static IntPtr Attach (IJavaObject peer, IntPtr value, JniHandleOwnership transfer)
+		{
+			if (value == IntPtr.Zero)
+				return IntPtr.Zero;
+			var handle = JNIEnv.NewGlobalRef (value);
+			Release (value, transfer);
+			AddPeer (handle, peer);
+			return handle;
+		}
+
+		/// <summary>Drops <paramref name="peer"/>'s global reference and peer registration, if it has a handle, and zeroes the handle.</summary>
+		internal static void Detach (IJavaObject peer, ref IntPtr handle)
+		{
+			if (handle == IntPtr.Zero)
+				return;
+			RemovePeer (handle, peer);
+			JNIEnv.DeleteGlobalRef (handle);
+			handle = IntPtr.Zero;
 		}
 
 		/// <summary>
@@ -482,8 +504,14 @@ namespace Android.Runtime {
 			switch (value.Class.Name) {
 			case "java/lang/Boolean": return (bool) (value.GetField ("value") ?? false) ? "true" : "false";
 			case "java/lang/Integer": case "java/lang/Long": return Convert.ToString (value.GetField ("value") ?? 0, CultureInfo.InvariantCulture);
-			case "java/lang/Float": return JavaNumber ((float) (value.GetField ("value") ?? 0f), ((float) (value.GetField ("value") ?? 0f)).ToString ("R", CultureInfo.InvariantCulture));
-			case "java/lang/Double": return JavaNumber ((double) (value.GetField ("value") ?? 0d), ((double) (value.GetField ("value") ?? 0d)).ToString ("R", CultureInfo.InvariantCulture));
+			case "java/lang/Float": {
+				var f = (float) (value.GetField ("value") ?? 0f);
+				return JavaNumber (f, f.ToString ("R", CultureInfo.InvariantCulture));
+			}
+			case "java/lang/Double": {
+				var d = (double) (value.GetField ("value") ?? 0d);
+				return JavaNumber (d, d.ToString ("R", CultureInfo.InvariantCulture));
+			}
 			}
 			return value.Class.Name.Replace ('/', '.') + "@" + RuntimeHelpers.GetHashCode (value).ToString ("x", CultureInfo.InvariantCulture);
 		}
@@ -498,7 +526,8 @@ namespace Android.Runtime {
 			var magnitude = Math.Abs (value);
 			if (magnitude != 0 && (magnitude < 1e-3 || magnitude >= 1e7)) {
 				int exponent = (int) Math.Floor (Math.Log10 (magnitude));
-				var mantissa = JavaNumber (value / Math.Pow (10, exponent), (value / Math.Pow (10, exponent)).ToString ("G15", CultureInfo.InvariantCulture));
+				var scaled = value / Math.Pow (10, exponent);
+				var mantissa = JavaNumber (scaled, scaled.ToString ("G15", CultureInfo.InvariantCulture));
 				return mantissa + "E" + exponent.ToString (CultureInfo.InvariantCulture);
 			}
 			return text.IndexOf ('.') >= 0 || text.IndexOf ('E') >= 0 ? text : text + ".0";

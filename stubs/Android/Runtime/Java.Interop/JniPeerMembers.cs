@@ -10,7 +10,6 @@ namespace Java.Interop {
 
 		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType)
 		{
-			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
 			JniPeerType = new JniType (jniPeerTypeName);
 			InstanceMethods = new JniInstanceMethods (this);
@@ -18,20 +17,19 @@ namespace Java.Interop {
 			StaticFields = new JniStaticFields (this);
 		}
 
-		public string JniPeerTypeName { get; }
 		public Type ManagedPeerType { get; }
 		public JniType JniPeerType { get; }
 		public JniInstanceMethods InstanceMethods { get; }
 		public JniStaticMethods StaticMethods { get; }
 		public JniStaticFields StaticFields { get; }
 
-		internal static void Split (string encodedMember, out string name, out string signature)
+		/// <summary>The method or field id of a "name.signature" member of the peer type.</summary>
+		internal IntPtr MemberId (string encodedMember, bool isStatic)
 		{
 			int dot = encodedMember.IndexOf ('.');
 			if (dot < 0)
 				throw new ArgumentException ($"'{encodedMember}' is not of the form \"name.signature\".", nameof (encodedMember));
-			name = encodedMember.Substring (0, dot);
-			signature = encodedMember.Substring (dot + 1);
+			return JniVM.GetMemberId (JniPeerType.PeerReference.Handle, encodedMember.Substring (0, dot), encodedMember.Substring (dot + 1), isStatic);
 		}
 	}
 
@@ -58,16 +56,10 @@ namespace Java.Interop {
 			this.members = members;
 		}
 
-		IntPtr MethodId (string encodedMember)
-		{
-			JniPeerMembers.Split (encodedMember, out var name, out var signature);
-			return JNIEnv.GetMethodID (members.JniPeerType.PeerReference.Handle, name, signature);
-		}
-
 		public unsafe JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters)
 		{
 			if (declaringType == members.ManagedPeerType)
-				return new JniObjectReference (JNIEnv.StartCreateInstance (members.JniPeerType.PeerReference.Handle, JNIEnv.GetMethodID (members.JniPeerType.PeerReference.Handle, "<init>", constructorSignature), (JValue*) parameters));
+				return new JniObjectReference (JNIEnv.StartCreateInstance (members.JniPeerType.PeerReference.Handle, members.MemberId ("<init>." + constructorSignature, false), (JValue*) parameters));
 			return new JniObjectReference (JNIEnv.StartCreateInstance (declaringType, constructorSignature, (JValue*) parameters));
 		}
 
@@ -78,17 +70,17 @@ namespace Java.Interop {
 
 		public unsafe int InvokeAbstractInt32Method (string encodedMember, IJavaObject self, JniArgumentValue* parameters)
 		{
-			return JNIEnv.CallIntMethod (self.Handle, MethodId (encodedMember), (JValue*) parameters);
+			return JNIEnv.CallIntMethod (self.Handle, members.MemberId (encodedMember, false), (JValue*) parameters);
 		}
 
 		public unsafe JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaObject self, JniArgumentValue* parameters)
 		{
-			return new JniObjectReference (JNIEnv.CallObjectMethod (self.Handle, MethodId (encodedMember), (JValue*) parameters));
+			return new JniObjectReference (JNIEnv.CallObjectMethod (self.Handle, members.MemberId (encodedMember, false), (JValue*) parameters));
 		}
 
 		public unsafe void InvokeAbstractVoidMethod (string encodedMember, IJavaObject self, JniArgumentValue* parameters)
 		{
-			JNIEnv.CallVoidMethod (self.Handle, MethodId (encodedMember), (JValue*) parameters);
+			JNIEnv.CallVoidMethod (self.Handle, members.MemberId (encodedMember, false), (JValue*) parameters);
 		}
 	}
 
@@ -102,9 +94,7 @@ namespace Java.Interop {
 
 		public unsafe int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters)
 		{
-			JniPeerMembers.Split (encodedMember, out var name, out var signature);
-			var cls = members.JniPeerType.PeerReference.Handle;
-			return JNIEnv.CallStaticIntMethod (cls, JNIEnv.GetStaticMethodID (cls, name, signature), (JValue*) parameters);
+			return JNIEnv.CallStaticIntMethod (members.JniPeerType.PeerReference.Handle, members.MemberId (encodedMember, true), (JValue*) parameters);
 		}
 	}
 
@@ -118,9 +108,7 @@ namespace Java.Interop {
 
 		public JniObjectReference GetObjectValue (string encodedMember)
 		{
-			JniPeerMembers.Split (encodedMember, out var name, out var signature);
-			var cls = members.JniPeerType.PeerReference.Handle;
-			return new JniObjectReference (JNIEnv.GetStaticObjectField (cls, JNIEnv.GetStaticFieldID (cls, name, signature)));
+			return new JniObjectReference (JNIEnv.GetStaticObjectField (members.JniPeerType.PeerReference.Handle, members.MemberId (encodedMember, true)));
 		}
 	}
 }

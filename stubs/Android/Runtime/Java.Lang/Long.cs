@@ -33,14 +33,5 @@ namespace Java.Lang {
 		{
 			return new Long (l);
 		}
-
-		static IntPtr id_longValue;
-		[Register ("longValue", "()J", "")]
-		public long LongValue ()
-		{
-			if (id_longValue == IntPtr.Zero)
-				id_longValue = JNIEnv.GetMethodID (class_ref, "longValue", "()J");
-			return JNIEnv.CallLongMethod (Handle, id_longValue);
-		}
 	}
 }

@@ -36,15 +36,8 @@ namespace Java.Lang {
 		/// <summary>Takes its own global reference to <paramref name="value"/> and becomes its peer.</summary>
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
-			if (handle != IntPtr.Zero) {
-				JniVM.RemovePeer (handle, this);
-				JNIEnv.DeleteGlobalRef (handle);
-			}
-			handle = value == IntPtr.Zero ? IntPtr.Zero : JNIEnv.NewGlobalRef (value);
-			if (value != IntPtr.Zero)
-				JniVM.Release (value, transfer);
-			if (handle != IntPtr.Zero)
-				JniVM.AddPeer (handle, this);
+			JniVM.Detach (this, ref handle);
+			handle = JniVM.Attach (this, value, transfer);
 		}
 
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer)
@@ -62,11 +55,7 @@ namespace Java.Lang {
 		public void Dispose ()
 		{
 			Dispose (true);
-			if (handle != IntPtr.Zero) {
-				JniVM.RemovePeer (handle, this);
-				JNIEnv.DeleteGlobalRef (handle);
-				handle = IntPtr.Zero;
-			}
+			JniVM.Detach (this, ref handle);
 			GC.SuppressFinalize (this);
 		}
 

@@ -13,11 +13,7 @@ namespace Java.Lang {
 
 		public Throwable (IntPtr javaReference, JniHandleOwnership transfer)
 		{
-			if (javaReference == IntPtr.Zero)
-				return;
-			handle = JNIEnv.NewGlobalRef (javaReference);
-			JniVM.Release (javaReference, transfer);
-			JniVM.AddPeer (handle, this);
+			handle = JniVM.Attach (this, javaReference, transfer);
 		}
 
 		public IntPtr Handle => handle;
@@ -31,11 +27,7 @@ namespace Java.Lang {
 		public void Dispose ()
 		{
 			Dispose (true);
-			if (handle != IntPtr.Zero) {
-				JniVM.RemovePeer (handle, this);
-				JNIEnv.DeleteGlobalRef (handle);
-				handle = IntPtr.Zero;
-			}
+			JniVM.Detach (this, ref handle);
 			GC.SuppressFinalize (this);
 		}
 

@@ -19,12 +19,12 @@ namespace Android.App
         /// <summary>Most recent first: the app's task when it is in front, the home screen's otherwise.</summary>
         public IList<RunningTaskInfo> GetRunningTasks(int maxNum)
         {
-            var home = new RunningTaskInfo(new ComponentName(LauncherPackage, LauncherPackage + ".NexusLauncherActivity"), 1);
+            var home = new RunningTaskInfo(new ComponentName(LauncherPackage, LauncherPackage + ".NexusLauncherActivity"));
             var tasks = new List<RunningTaskInfo>();
             var top = _host.TopActivity;
             if (top != null)
             {
-                var app = new RunningTaskInfo(new ComponentName(_host.Package.PackageName, AppPackage.JavaClassName(top.GetType())), _host.ActivityCount);
+                var app = new RunningTaskInfo(new ComponentName(_host.Package.PackageName, AppPackage.JavaClassName(top.GetType())));
                 if (_host.IsInForeground)
                 {
                     tasks.Add(app);
@@ -45,10 +45,9 @@ namespace Android.App
 
         public class RunningTaskInfo : Java.Lang.Object
         {
-            internal RunningTaskInfo(ComponentName top, int count)
+            internal RunningTaskInfo(ComponentName top)
             {
                 TopActivity = top;
-
             }
 
             public ComponentName TopActivity { get; }

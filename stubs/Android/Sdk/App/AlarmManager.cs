@@ -16,21 +16,11 @@ namespace Android.App
 
     public sealed class ScheduledAlarm
     {
-        internal ScheduledAlarm(AlarmType type, long triggerAtMillis, long windowMillis, PendingIntent operation, long dueMillis)
+        internal ScheduledAlarm(PendingIntent operation, long dueMillis)
         {
-            Type = type;
-            TriggerAtMillis = triggerAtMillis;
-            WindowMillis = windowMillis;
             Operation = operation;
             DueMillis = dueMillis;
         }
-
-        public AlarmType Type { get; }
-
-        /// <summary>The time given, in the type's base (epoch ms for Rtc types).</summary>
-        public long TriggerAtMillis { get; }
-
-        public long WindowMillis { get; }
 
         public PendingIntent Operation { get; }
 
@@ -64,11 +54,11 @@ namespace Android.App
             }
         }
 
-        public void Set(AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule(type, triggerAtMillis, 0, operation);
+        public void Set(AlarmType type, long triggerAtMillis, PendingIntent operation) => Schedule(type, triggerAtMillis, operation);
 
         /// <summary>Fires at the window's start (Android may deliver it anywhere in the window).</summary>
         public void SetWindow(AlarmType type, long windowStartMillis, long windowLengthMillis, PendingIntent operation) =>
-            Schedule(type, windowStartMillis, windowLengthMillis, operation);
+            Schedule(type, windowStartMillis, operation);
 
         public void Cancel(PendingIntent operation)
         {
@@ -82,14 +72,14 @@ namespace Android.App
             }
         }
 
-        private void Schedule(AlarmType type, long triggerAtMillis, long windowMillis, PendingIntent operation)
+        private void Schedule(AlarmType type, long triggerAtMillis, PendingIntent operation)
         {
             Cancel(operation);
             var clock = _host.Clock;
             var due = type == AlarmType.Rtc || type == AlarmType.RtcWakeup
                 ? triggerAtMillis
                 : clock.CurrentTimeMillis + (triggerAtMillis - clock.ElapsedRealtime);
-            var alarm = new ScheduledAlarm(type, triggerAtMillis, windowMillis, operation, due);
+            var alarm = new ScheduledAlarm(operation, due);
             lock (_alarms)
             {
                 _alarms.Add(alarm);

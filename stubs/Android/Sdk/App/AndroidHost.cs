@@ -26,9 +26,7 @@ namespace Android.App
         private readonly List<Activity> _activities = new List<Activity>();
         private readonly Dictionary<Type, ServiceRecord> _services = new Dictionary<Type, ServiceRecord>();
         private readonly List<(Context Context, BroadcastReceiver Receiver, IntentFilter Filter)> _receivers = new List<(Context, BroadcastReceiver, IntentFilter)>();
-        private readonly List<Intent> _startedActivities = new List<Intent>();
         private readonly List<Intent> _openedOutside = new List<Intent>();
-        private readonly List<Intent> _broadcasts = new List<Intent>();
         private readonly List<Exception> _crashes = new List<Exception>();
         private readonly List<string> _printed = new List<string>();
         private readonly List<string> _logcat = new List<string>();
@@ -49,16 +47,16 @@ namespace Android.App
             public bool BinderAsked;
             public IBinder Binder;
             public int? ForegroundId;
-            public readonly List<(IServiceConnection Connection, Intent Intent)> Connections = new List<(IServiceConnection, Intent)>();
+            public bool Bound;
         }
 
-        private AndroidHost(Assembly appAssembly, string filesDir, string packageDir, TextWriter output, HostClock clock)
+        private AndroidHost(Assembly appAssembly, string filesDir, TextWriter output)
         {
             Output = output ?? Console.Out;
-            Clock = clock ?? new HostClock();
+            Clock = new HostClock();
             FilesDir = filesDir ?? throw new ArgumentNullException(nameof(filesDir));
             Directory.CreateDirectory(FilesDir);
-            Package = new AppPackage(appAssembly, packageDir);
+            Package = new AppPackage(appAssembly);
             PackageManager = new PackageManager(Package);
             Resources = new Resources(Package);
             PendingIntents = new PendingIntentRecords();
@@ -79,14 +77,11 @@ namespace Android.App
         /// </summary>
         /// <param name="appAssembly">The app, whose attributes declare its components.</param>
         /// <param name="filesDir">The app's private files folder.</param>
-        /// <param name="packageDir">The folder holding Properties/AndroidManifest.xml, Resources/ and Assets/;
-        /// by default the assembly's folder or the nearest one above it that has the manifest.</param>
         /// <param name="output">Where the device prints (default: the console).</param>
-        /// <param name="clock">A clock to keep across a reboot; by default a new one on real time.</param>
-        public static AndroidHost Create(Assembly appAssembly, string filesDir, string packageDir = null, TextWriter output = null, HostClock clock = null)
+        public static AndroidHost Create(Assembly appAssembly, string filesDir, TextWriter output = null)
         {
             _current?.Shutdown();
-            var host = new AndroidHost(appAssembly, filesDir, packageDir, output, clock);
+            var host = new AndroidHost(appAssembly, filesDir, output);
             _current = host;
             host.MainLooper.Start();
             host.Invoke(host.Application.OnCreate);
@@ -94,9 +89,9 @@ namespace Android.App
         }
 
         /// <summary>Create, then Launch: what tapping the app's icon on a switched-on device does.</summary>
-        public static AndroidHost Start(Assembly appAssembly, string filesDir, string packageDir = null, TextWriter output = null, HostClock clock = null)
+        public static AndroidHost Start(Assembly appAssembly, string filesDir, TextWriter output = null)
         {
-            var host = Create(appAssembly, filesDir, packageDir, output, clock);
+            var host = Create(appAssembly, filesDir, output);
             host.Launch();
             return host;
         }
@@ -124,9 +119,6 @@ namespace Android.App
             set => _output = TextWriter.Synchronized(value ?? Console.Out);
         }
 
-        /// <summary>Logcat lines are printed too when set.</summary>
-        public bool PrintLog { get; set; }
-
         /// <summary>The lock screen shows (KeyguardManager).</summary>
         public bool ScreenLocked { get; set; }
 
@@ -146,17 +138,6 @@ namespace Android.App
             }
         }
 
-        internal int ActivityCount
-        {
-            get
-            {
-                lock (_activities)
-                {
-                    return _activities.Count;
-                }
-            }
-        }
-
         /// <summary>The app's task is the one on screen.</summary>
         public bool IsInForeground => _inForeground && TopActivity != null;
 
@@ -164,19 +145,14 @@ namespace Android.App
         public IReadOnlyList<string> Printed => Snapshot(_printed);
         /// <summary>What the app wrote with Android.Util.Log.</summary>
         public IReadOnlyList<string> LogLines => Snapshot(_logcat);
-        /// <summary>Every intent given to StartActivity, in order.</summary>
-        public IReadOnlyList<Intent> StartedActivities => Snapshot(_startedActivities);
         /// <summary>The started activities no app activity took: what the browser or the store opened.</summary>
         public IReadOnlyList<Intent> OpenedOutside => Snapshot(_openedOutside);
-        public IReadOnlyList<Intent> Broadcasts => Snapshot(_broadcasts);
         /// <summary>Exceptions that reached the main loop (the app would have crashed).</summary>
         public IReadOnlyList<Exception> Crashes => Snapshot(_crashes);
         public IReadOnlyList<PostedNotification> Notifications => _notificationManager.Posted;
         public IReadOnlyList<NotificationChannel> NotificationChannels => _notificationManager.NotificationChannels;
         public IReadOnlyList<ScheduledAlarm> Alarms => _alarmManager.Alarms;
-        public IReadOnlyList<Service> RunningServices => Invoke(() => _services.Values.Select(r => r.Instance).ToList());
         /// <summary>The media sessions alive, the latest last.</summary>
-        public IReadOnlyList<MediaSessionCompat> MediaSessions => Snapshot(MediaSessionList);
         internal List<MediaSessionCompat> MediaSessionList { get; } = new List<MediaSessionCompat>();
 
         public PostedNotification FindNotification(int id) => Notifications.FirstOrDefault(n => n.Id == id);
@@ -196,10 +172,6 @@ namespace Android.App
             lock (_logcat)
             {
                 _logcat.Add(line);
-            }
-            if (PrintLog)
-            {
-                Print(line);
             }
         }
 
@@ -262,7 +234,6 @@ namespace Android.App
         public void Launch() => UserAction(() =>
         {
             var intent = Package.LaunchIntent() ?? throw new InvalidOperationException("The app has no MainLauncher activity.");
-            Record(_startedActivities, intent);
             LaunchActivity(Package.MainLauncher, intent);
         });
 
@@ -384,8 +355,7 @@ namespace Android.App
             }
 
             var copy = new Intent(intent);
-            Record(_startedActivities, copy);
-            var component = copy.Component != null || copy.ComponentType != null
+            var component = copy.IsExplicit
                 ? Package.Resolve(Package.Activities, copy).FirstOrDefault()
                 : Package.Activities.FirstOrDefault(c => c.Filters.Any(f => f.HasCategory(Intent.CategoryDefault) && f.Matches(copy)));
             if (component != null)
@@ -585,7 +555,7 @@ namespace Android.App
                     }
                     record = GetOrCreateService(component);
                 }
-                record.Connections.Add((connection, copy));
+                record.Bound = true;
                 if (!record.BinderAsked)
                 {
                     record.BinderAsked = true;
@@ -601,7 +571,7 @@ namespace Android.App
 
         private void DestroyIfUnused(ServiceRecord record)
         {
-            if (record.Started || record.Connections.Count > 0)
+            if (record.Started || record.Bound)
             {
                 return;
             }
@@ -653,7 +623,6 @@ namespace Android.App
         internal void Broadcast(Intent intent)
         {
             var copy = new Intent(intent);
-            Record(_broadcasts, copy);
             MainLooper.Post(() =>
             {
                 foreach (var component in Package.Resolve(Package.Receivers, copy).ToList())
@@ -665,7 +634,7 @@ namespace Android.App
                     MainLooper.Post(() => ((BroadcastReceiver)Activator.CreateInstance(component.Type)).OnReceive(Application, new Intent(copy)));
                 }
 
-                if (copy.Component != null || copy.ComponentType != null)
+                if (copy.IsExplicit)
                 {
                     return;
                 }

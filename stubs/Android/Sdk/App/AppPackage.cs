@@ -9,6 +9,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Android.Content;
+using Android.Runtime;
 
 namespace Android.App
 {
@@ -23,20 +24,13 @@ namespace Android.App
             public List<IntentFilter> Filters = new List<IntentFilter>();
         }
 
-        internal AppPackage(Assembly assembly, string packageDir)
+        internal AppPackage(Assembly assembly)
         {
             Assembly = assembly;
-            PackageDir = packageDir ?? FindPackageDir(assembly);
+            PackageDir = FindPackageDir(assembly);
 
-            var manifest = Path.Combine(PackageDir, "Properties", "AndroidManifest.xml");
-            if (!File.Exists(manifest))
-            {
-                manifest = Path.Combine(PackageDir, "AndroidManifest.xml");
-            }
-            if (!File.Exists(manifest))
-            {
-                throw new FileNotFoundException($"No AndroidManifest.xml in {PackageDir} (nor in its Properties folder).", manifest);
-            }
+            var manifest = ManifestIn(PackageDir)
+                ?? throw new FileNotFoundException($"No AndroidManifest.xml in {PackageDir} (nor in its Properties folder).", Path.Combine(PackageDir, "AndroidManifest.xml"));
 
             var root = XDocument.Load(manifest).Root;
             PackageName = (string)root.Attribute("package");
@@ -52,7 +46,7 @@ namespace Android.App
                 }
                 if (typeof(Activity).IsAssignableFrom(type) && type.GetCustomAttribute<ActivityAttribute>() is ActivityAttribute activity)
                 {
-                    Activities.Add(Describe(type, activity.Name));
+                    Activities.Add(Describe(type));
                     if (activity.MainLauncher)
                     {
                         MainLauncher = type;
@@ -60,11 +54,11 @@ namespace Android.App
                 }
                 else if (typeof(Service).IsAssignableFrom(type) && type.GetCustomAttribute<ServiceAttribute>() is ServiceAttribute service)
                 {
-                    Services.Add(Describe(type, service.Name));
+                    Services.Add(Describe(type));
                 }
                 else if (typeof(BroadcastReceiver).IsAssignableFrom(type) && type.GetCustomAttribute<BroadcastReceiverAttribute>() is BroadcastReceiverAttribute receiver)
                 {
-                    Receivers.Add(Describe(type, receiver.Name));
+                    Receivers.Add(Describe(type));
                 }
             }
         }
@@ -91,20 +85,13 @@ namespace Android.App
 
         internal List<Component> Receivers { get; } = new List<Component>();
 
-        /// <summary>The Java name of a managed component: its attribute's Name, else the lowercased namespace and the class name.</summary>
+        /// <summary>The Java name of a managed component: its attribute's Name, else the name the runtime stand-in gives its Java class.</summary>
         public static string JavaClassName(Type type)
         {
-            var name = type.GetCustomAttribute<ActivityAttribute>()?.Name
+            return type.GetCustomAttribute<ActivityAttribute>()?.Name
                 ?? type.GetCustomAttribute<ServiceAttribute>()?.Name
-                ?? type.GetCustomAttribute<BroadcastReceiverAttribute>()?.Name;
-            if (name != null)
-            {
-                return name;
-            }
-            // As the runtime stand-in names the Java class of a managed subclass.
-            var ns = type.Namespace ?? "";
-            var simple = type.FullName.Substring(ns.Length).TrimStart('.').Replace('+', '_');
-            return (ns.Length == 0 ? "" : ns.ToLowerInvariant() + ".") + simple;
+                ?? type.GetCustomAttribute<BroadcastReceiverAttribute>()?.Name
+                ?? JniVM.JavaNameOf(type)?.Replace('/', '.');
         }
 
         internal Intent LaunchIntent()
@@ -121,7 +108,7 @@ namespace Android.App
         /// <summary>The components an intent reaches: the one it names, else every one with a matching filter.</summary>
         internal IEnumerable<Component> Resolve(List<Component> components, Intent intent)
         {
-            if (intent.ComponentType != null || intent.Component != null)
+            if (intent.IsExplicit)
             {
                 return components.Where(c => c.Type == intent.ComponentType
                     || (intent.Component != null && intent.Component.PackageName == PackageName && SameClass(c, intent.Component.ClassName))).Take(1);
@@ -145,9 +132,9 @@ namespace Android.App
             return simple == c.Type.Name;
         }
 
-        private static Component Describe(Type type, string name)
+        private static Component Describe(Type type)
         {
-            var component = new Component { Type = type, ClassName = name ?? JavaClassName(type) };
+            var component = new Component { Type = type, ClassName = JavaClassName(type) };
             foreach (var attribute in type.GetCustomAttributes<IntentFilterAttribute>())
             {
                 component.Filters.Add(attribute.ToFilter());
@@ -155,7 +142,7 @@ namespace Android.App
             return component;
         }
 
-        private static IEnumerable<Type> SafeTypes(Assembly assembly)
+        internal static IEnumerable<Type> SafeTypes(Assembly assembly)
         {
             try
             {
@@ -173,13 +160,24 @@ namespace Android.App
             var start = Path.GetDirectoryName(assembly.Location);
             for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
             {
-                if (File.Exists(Path.Combine(dir.FullName, "Properties", "AndroidManifest.xml"))
-                    || File.Exists(Path.Combine(dir.FullName, "AndroidManifest.xml")))
+                if (ManifestIn(dir.FullName) != null)
                 {
                     return dir.FullName;
                 }
             }
             return start;
+        }
+
+        /// <summary>The folder's Properties/AndroidManifest.xml, else its AndroidManifest.xml, else null.</summary>
+        private static string ManifestIn(string dir)
+        {
+            var manifest = Path.Combine(dir, "Properties", "AndroidManifest.xml");
+            if (File.Exists(manifest))
+            {
+                return manifest;
+            }
+            manifest = Path.Combine(dir, "AndroidManifest.xml");
+            return File.Exists(manifest) ? manifest : null;
         }
     }
 }

@@ -32,14 +32,5 @@ namespace Android.App
             Interlocked.Add(ref _offsetMillis, (long)by.TotalMilliseconds);
             Changed?.Invoke();
         }
-
-        public void AdvanceTo(DateTimeOffset time)
-        {
-            var by = time - Now;
-            if (by > TimeSpan.Zero)
-            {
-                Advance(by);
-            }
-        }
     }
 }

@@ -117,7 +117,6 @@ namespace Android.App
         public string Text => Notification.Extras.GetString(Notification.ExtraText);
         public IReadOnlyList<string> Lines => Notification.Extras.GetStringArray(Notification.ExtraTextLines) ?? new string[0];
         public IReadOnlyList<string> ActionTitles => Notification.Actions.Select(a => a.Title).ToList();
-        public bool IsOngoing => (Notification.Flags & NotificationFlags.OngoingEvent) != 0;
 
         public override string ToString()
         {

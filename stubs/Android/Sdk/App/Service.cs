@@ -1,5 +1,5 @@
 // Stands in for Android's android.app.Service: a component the host creates when it is started or
-// bound (OnCreate, OnStartCommand, OnBind, OnUnbind, OnDestroy), with StartForeground, StopForeground
+// bound (OnCreate, OnStartCommand, OnBind, OnDestroy), with StartForeground, StopForeground
 // and StopSelf.
 using Android.Content;
 using Android.OS;
@@ -17,8 +17,6 @@ namespace Android.App
         public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId) => StartCommandResult.Sticky;
 
         public abstract IBinder OnBind(Intent intent);
-
-        public virtual bool OnUnbind(Intent intent) => false;
 
         public virtual void OnDestroy()
         {

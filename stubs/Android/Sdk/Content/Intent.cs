@@ -80,6 +80,9 @@ namespace Android.Content
         /// <summary>The managed class of an explicit intent made from a Type.</summary>
         internal Type ComponentType { get; private set; }
 
+        /// <summary>It names its component (SetComponent or SetClass).</summary>
+        internal bool IsExplicit => Component != null;
+
         public Intent SetAction(string action)
         {
             Action = action;

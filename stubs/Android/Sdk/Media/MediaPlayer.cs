@@ -54,9 +54,6 @@ namespace Android.Media
 
         public event EventHandler<ErrorEventArgs> Error;
 
-        /// <summary>The URL being played (not an Android member; what the device would be playing).</summary>
-        public string DataSource => _url;
-
         public bool IsPlaying
         {
             get
@@ -104,32 +101,6 @@ namespace Android.Media
                 _url = path;
                 _state = PlayerState.Initialized;
             }
-        }
-
-        /// <summary>Reads the URL on the calling thread; throws IOException when it cannot be read.</summary>
-        public void Prepare()
-        {
-            string url;
-            lock (_gate)
-            {
-                RequireState("prepare", PlayerState.Initialized, PlayerState.Stopped);
-                _state = PlayerState.Preparing;
-                url = _url;
-            }
-            (bool Live, int Duration) media;
-            try
-            {
-                media = Load(url).GetAwaiter().GetResult();
-            }
-            catch (Exception e)
-            {
-                lock (_gate)
-                {
-                    _state = PlayerState.Error;
-                }
-                throw new System.IO.IOException("Prepare failed.: status=0x1", e);
-            }
-            Loaded(media);
         }
 
         /// <summary>Reads the URL in the background, then raises Prepared, or Error (then Completion if unhandled).</summary>

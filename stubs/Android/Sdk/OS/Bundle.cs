@@ -53,16 +53,13 @@ namespace Android.OS
 
         public void PutString(string key, string value) => _values[key] = value;
         public void PutInt(string key, int value) => _values[key] = value;
-        public void PutLong(string key, long value) => _values[key] = value;
         public void PutStringArray(string key, string[] value) => _values[key] = value;
         public void PutIntArray(string key, int[] value) => _values[key] = value;
         public void PutParcelable(string key, IParcelable value) => _values[key] = value;
 
         public string GetString(string key) => Get(key) as string;
         public int GetInt(string key, int defaultValue = 0) => Get(key) is int v ? v : defaultValue;
-        public long GetLong(string key, long defaultValue = 0) => Get(key) is long v ? v : defaultValue;
         public string[] GetStringArray(string key) => Get(key) as string[];
-        public int[] GetIntArray(string key) => Get(key) as int[];
         public IParcelable GetParcelable(string key) => Get(key) as IParcelable;
 
         public override string ToString() => "Bundle[{" + string.Join(", ", _values.Select(p => $"{p.Key}={Format(p.Value)}")) + "}]";

@@ -58,8 +58,6 @@ namespace Android.OS
 
         public bool IsCurrentThread => Thread.CurrentThread == Thread;
 
-        internal SynchronizationContext Context { get; private set; }
-
         internal void Start() => Thread.Start();
 
         internal void Quit()
@@ -176,8 +174,7 @@ namespace Android.OS
 
         private void Loop()
         {
-            Context = new MainThreadContext(this);
-            SynchronizationContext.SetSynchronizationContext(Context);
+            SynchronizationContext.SetSynchronizationContext(new MainThreadContext(this));
 
             while (true)
             {

@@ -1,5 +1,5 @@
 // Stands in for the Android Support Library's media session classes: MediaSessionCompat (with its
-// Token and Callback), PlaybackStateCompat, MediaMetadataCompat and the notification MediaStyle.
+// Token and Callback), PlaybackStateCompat and the notification MediaStyle.
 // An active session is where the host's media keys go first; the default Callback.OnMediaButtonEvent
 // turns a key into OnPlay/OnPause/OnStop... when the playback state allows that action.
 using System.Linq;
@@ -26,7 +26,7 @@ namespace Android.Support.V4.Media.Session
         {
             Tag = tag;
             MediaButtonReceiver = mbrComponent;
-            SessionToken = new Token(this);
+            SessionToken = new Token();
             _host = AndroidHost.Current;
             lock (_host.MediaSessionList)
             {
@@ -49,8 +49,6 @@ namespace Android.Support.V4.Media.Session
 
         public PlaybackStateCompat PlaybackState { get; private set; }
 
-        public Android.Support.V4.Media.MediaMetadataCompat Metadata { get; private set; }
-
         public void SetCallback(Callback callback)
         {
             CurrentCallback = callback;
@@ -66,8 +64,6 @@ namespace Android.Support.V4.Media.Session
 
         public void SetPlaybackState(PlaybackStateCompat state) => PlaybackState = state;
 
-        public void SetMetadata(Android.Support.V4.Media.MediaMetadataCompat metadata) => Metadata = metadata;
-
         public void Release()
         {
             Active = false;
@@ -81,12 +77,9 @@ namespace Android.Support.V4.Media.Session
 
         public sealed class Token : Java.Lang.Object, IParcelable
         {
-            internal Token(MediaSessionCompat session)
+            internal Token()
             {
-                Session = session;
             }
-
-            internal MediaSessionCompat Session { get; }
         }
 
         public abstract class Callback : Java.Lang.Object
@@ -124,29 +117,34 @@ namespace Android.Support.V4.Media.Session
                 {
                     return false;
                 }
-                if (key.Action != KeyEventActions.Down)
-                {
-                    // The up of a key whose down was handled.
-                    return Handles(key.KeyCode);
-                }
 
                 var state = Session?.PlaybackState;
                 var actions = state?.Actions ?? 0;
+                if ((actions & ActionsFor(key.KeyCode)) == 0)
+                {
+                    return false;
+                }
+                if (key.Action != KeyEventActions.Down)
+                {
+                    // The up of a key whose down was handled.
+                    return true;
+                }
+
                 switch (key.KeyCode)
                 {
-                    case Keycode.MediaPlay when (actions & PlaybackStateCompat.ActionPlay) != 0:
+                    case Keycode.MediaPlay:
                         OnPlay();
                         return true;
-                    case Keycode.MediaPause when (actions & PlaybackStateCompat.ActionPause) != 0:
+                    case Keycode.MediaPause:
                         OnPause();
                         return true;
-                    case Keycode.MediaStop when (actions & PlaybackStateCompat.ActionStop) != 0:
+                    case Keycode.MediaStop:
                         OnStop();
                         return true;
-                    case Keycode.MediaNext when (actions & PlaybackStateCompat.ActionSkipToNext) != 0:
+                    case Keycode.MediaNext:
                         OnSkipToNext();
                         return true;
-                    case Keycode.MediaPrevious when (actions & PlaybackStateCompat.ActionSkipToPrevious) != 0:
+                    case Keycode.MediaPrevious:
                         OnSkipToPrevious();
                         return true;
                     case Keycode.MediaPlayPause:
@@ -168,19 +166,19 @@ namespace Android.Support.V4.Media.Session
                 }
             }
 
-            private bool Handles(Keycode code)
+            /// <summary>The playback actions that let a media key act (any one of them); 0 for other keys.</summary>
+            private static long ActionsFor(Keycode code)
             {
-                var actions = Session?.PlaybackState?.Actions ?? 0;
                 switch (code)
                 {
-                    case Keycode.MediaPlay: return (actions & PlaybackStateCompat.ActionPlay) != 0;
-                    case Keycode.MediaPause: return (actions & PlaybackStateCompat.ActionPause) != 0;
-                    case Keycode.MediaStop: return (actions & PlaybackStateCompat.ActionStop) != 0;
-                    case Keycode.MediaNext: return (actions & PlaybackStateCompat.ActionSkipToNext) != 0;
-                    case Keycode.MediaPrevious: return (actions & PlaybackStateCompat.ActionSkipToPrevious) != 0;
+                    case Keycode.MediaPlay: return PlaybackStateCompat.ActionPlay;
+                    case Keycode.MediaPause: return PlaybackStateCompat.ActionPause;
+                    case Keycode.MediaStop: return PlaybackStateCompat.ActionStop;
+                    case Keycode.MediaNext: return PlaybackStateCompat.ActionSkipToNext;
+                    case Keycode.MediaPrevious: return PlaybackStateCompat.ActionSkipToPrevious;
                     case Keycode.MediaPlayPause:
-                    case Keycode.Headsethook: return (actions & (PlaybackStateCompat.ActionPlay | PlaybackStateCompat.ActionPause | PlaybackStateCompat.ActionPlayPause)) != 0;
-                    default: return false;
+                    case Keycode.Headsethook: return PlaybackStateCompat.ActionPlay | PlaybackStateCompat.ActionPause | PlaybackStateCompat.ActionPlayPause;
+                    default: return 0;
                 }
             }
         }
@@ -263,47 +261,6 @@ namespace Android.Support.V4.Media.Session
             }
 
             public PlaybackStateCompat Build() => new PlaybackStateCompat(_state, _position, _speed, _actions);
-        }
-    }
-}
-
-namespace Android.Support.V4.Media
-{
-    public class MediaMetadataCompat : Java.Lang.Object, IParcelable
-    {
-        public const string MetadataKeyTitle = "android.media.metadata.TITLE";
-        public const string MetadataKeyArtist = "android.media.metadata.ARTIST";
-        public const string MetadataKeyAlbum = "android.media.metadata.ALBUM";
-        public const string MetadataKeyDuration = "android.media.metadata.DURATION";
-
-        private readonly Bundle _values;
-
-        private MediaMetadataCompat(Bundle values)
-        {
-            _values = values;
-        }
-
-        public string GetString(string key) => _values.GetString(key);
-
-        public long GetLong(string key) => _values.GetLong(key);
-
-        public class Builder : Java.Lang.Object
-        {
-            private readonly Bundle _values = new Bundle();
-
-            public Builder PutString(string key, string value)
-            {
-                _values.PutString(key, value);
-                return this;
-            }
-
-            public Builder PutLong(string key, long value)
-            {
-                _values.PutLong(key, value);
-                return this;
-            }
-
-            public MediaMetadataCompat Build() => new MediaMetadataCompat(new Bundle(_values));
         }
     }
 }

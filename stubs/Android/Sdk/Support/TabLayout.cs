@@ -39,8 +39,6 @@ namespace Android.Support.Design.Widget
 
         public void AddOnTabSelectedListener(IOnTabSelectedListener listener) => _listeners.Add(listener);
 
-        public void RemoveOnTabSelectedListener(IOnTabSelectedListener listener) => _listeners.Remove(listener);
-
         internal void SelectTab(Tab tab)
         {
             var previous = _tabs.FirstOrDefault(t => t.IsSelected);

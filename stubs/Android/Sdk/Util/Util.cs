@@ -1,5 +1,5 @@
-// Stands in for Android's android.util: Log (logcat, kept by the host and printed only when asked),
-// DisplayMetrics of the fixed device (a Pixel 3: 1080x2160 at 440 dpi) and the size units.
+// Stands in for Android's android.util: Log (logcat, kept by the host), DisplayMetrics of the fixed
+// device (a Pixel 3: 440 dpi) and the size units.
 using System;
 using Android.App;
 
@@ -48,15 +48,11 @@ namespace Android.Util
     {
         public float Density { get; set; }
         public float ScaledDensity { get; set; }
-        public int WidthPixels { get; set; }
-        public int HeightPixels { get; set; }
 
         public void SetToDevice()
         {
             Density = 2.75f;
             ScaledDensity = 2.75f;
-            WidthPixels = 1080;
-            HeightPixels = 2160;
         }
     }
 

@@ -56,13 +56,9 @@ namespace Android.Webkit
             }
         }
 
-        /// <summary>The scripts given to EvaluateJavascript, in order.</summary>
-        public IList<string> EvaluatedScripts { get; } = new List<string>();
-
-        /// <summary>Records the script; there is no page to run it in, so the callback gets null.</summary>
+        /// <summary>There is no page to run the script in, so the callback gets null.</summary>
         public void EvaluateJavascript(string script, IValueCallback resultCallback)
         {
-            EvaluatedScripts.Add(script);
             if (resultCallback != null)
             {
                 Android.App.AndroidHost.Current?.Post(() => resultCallback.OnReceiveValue(null));

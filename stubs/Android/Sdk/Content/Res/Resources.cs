@@ -101,16 +101,7 @@ namespace Android.Content.Res
             {
                 return type;
             }
-            Type[] types;
-            try
-            {
-                types = assembly.GetTypes();
-            }
-            catch (ReflectionTypeLoadException e)
-            {
-                types = e.Types.Where(t => t != null).ToArray();
-            }
-            return types.Where(t => t.Name == "Resource" && !t.IsNested && (t.GetNestedType("String") != null || t.GetNestedType("Drawable") != null))
+            return AppPackage.SafeTypes(assembly).Where(t => t.Name == "Resource" && !t.IsNested && (t.GetNestedType("String") != null || t.GetNestedType("Drawable") != null))
                 .OrderBy(t => t.Namespace == assembly.GetName().Name ? 0 : 1)
                 .FirstOrDefault();
         }
