@@ -53,6 +53,7 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
 
         private static readonly object _gate = new object();
         private static readonly List<Hit> _queue = new List<Hit>();
+        private static readonly List<Hit> _hits = new List<Hit>();
         private static readonly Dictionary<string, TimedAction> _timedActions = new Dictionary<string, TimedAction>();
         private static readonly Lazy<string> _trackingIdentifier = new Lazy<string>(() =>
         {
@@ -60,8 +61,11 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
             return hex.Substring(0, 16) + "-" + hex.Substring(16);
         });
 
-        /// <summary>Every hit the SDK has sent, oldest first.</summary>
-        public static List<Hit> Hits { get; } = new List<Hit>();
+        /// <summary>A copy of every hit the SDK has sent, oldest first.</summary>
+        public static IReadOnlyList<Hit> Hits
+        {
+            get { lock (_gate) return _hits.ToList(); }
+        }
 
         public static long QueueSize
         {
@@ -168,8 +172,7 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
         {
             lock (_gate)
             {
-                lock (Hits)
-                    Hits.AddRange(_queue);
+                _hits.AddRange(_queue);
                 _queue.Clear();
             }
         }

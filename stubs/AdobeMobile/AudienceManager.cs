@@ -1,5 +1,5 @@
-// Stands in for the Adobe Mobile SDK's com.adobe.mobile.AudienceManager: the data provider id pair and
-// the visitor profile it keeps; Reset forgets both.
+// Stands in for the Adobe Mobile SDK's com.adobe.mobile.AudienceManager: the data provider id pair it
+// keeps, which Reset forgets, and the visitor profile, empty as the stand-in gets no segments.
 using System.Collections.Generic;
 using Object = Java.Lang.Object;
 
@@ -8,17 +8,13 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
     public static class AudienceManager
     {
         private static readonly object _gate = new object();
-        private static Dictionary<string, Object> _visitorProfile = new Dictionary<string, Object>();
 
         public static string Dpid { get; private set; }
 
         public static string Dpuuid { get; private set; }
 
-        /// <summary>A copy of the visitor profile the SDK holds (segments by name).</summary>
-        public static IDictionary<string, Object> VisitorProfile
-        {
-            get { lock (_gate) return new Dictionary<string, Object>(_visitorProfile); }
-        }
+        /// <summary>A copy of the visitor profile the SDK holds (segments by name): none here.</summary>
+        public static IDictionary<string, Object> VisitorProfile => new Dictionary<string, Object>();
 
         public static void SetDpidAndDpuuid(string dpid, string dpuuid)
         {
@@ -35,7 +31,6 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
             {
                 Dpid = null;
                 Dpuuid = null;
-                _visitorProfile = new Dictionary<string, Object>();
             }
         }
     }

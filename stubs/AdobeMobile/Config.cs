@@ -1,6 +1,6 @@
 // Stands in for the Adobe Mobile SDK's com.adobe.mobile.Config: the SDK-wide settings (privacy status,
-// user identifier, debug logging, the ADBMobileConfig.json it was handed, the application context)
-// and lifecycle collection, which also tells the timed actions how long the app was in the background.
+// with its default from the ADBMobileConfig.json it was handed, user identifier, debug logging) and
+// lifecycle collection, which tells the timed actions how long the app was in the background.
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -44,18 +44,6 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
             }
         }
 
-        /// <summary>The text of the configuration last handed to OverrideConfigStream.</summary>
-        public static string ConfigText { get; private set; }
-
-        /// <summary>The context handed to SetContext.</summary>
-        public static Context Context { get; private set; }
-
-        /// <summary>True between CollectLifecycleData and PauseCollectingLifecycleData.</summary>
-        public static bool CollectingLifecycleData { get; private set; }
-
-        /// <summary>The activity lifecycle data was last collected for.</summary>
-        public static Activity LifecycleActivity { get; private set; }
-
         /// <summary>
         /// Reads the whole configuration. Its analytics "privacyDefault" is the privacy status until the
         /// app sets one.
@@ -68,7 +56,6 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
 
             lock (_gate)
             {
-                ConfigText = text;
                 var match = Regex.Match(text, "\"privacyDefault\"\\s*:\\s*\"(\\w+)\"");
                 if (!_privacyStatusSet && match.Success)
                 {
@@ -82,9 +69,9 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
             }
         }
 
+        /// <summary>The stand-in needs no context: nothing it does reads one.</summary>
         public static void SetContext(Context context)
         {
-            Context = context;
         }
 
         public static void CollectLifecycleData(Activity activity)
@@ -94,8 +81,6 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
                 if (_pausedAt.HasValue)
                     _backgroundMillis += (long)(Clock() - _pausedAt.Value).TotalMilliseconds;
                 _pausedAt = null;
-                LifecycleActivity = activity;
-                CollectingLifecycleData = true;
             }
         }
 
@@ -105,7 +90,6 @@ namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
             {
                 if (!_pausedAt.HasValue)
                     _pausedAt = Clock();
-                CollectingLifecycleData = false;
             }
         }
 

@@ -1,18 +1,11 @@
-// Stands in for the Adobe Mobile SDK's com.adobe.mobile.Target: the Target cookies it keeps, which
-// ClearCookies throws away.
-using System.Collections.Generic;
-
+// Stands in for the Adobe Mobile SDK's com.adobe.mobile.Target: ClearCookies, which throws away the
+// Target cookies; the stand-in gets none, so there is nothing to throw away.
 namespace Taldavex.Xamarin.Bindings.AdobeAnalytics.Android
 {
     public static class Target
     {
-        /// <summary>The cookies Target holds, by name.</summary>
-        public static IDictionary<string, string> Cookies { get; } = new Dictionary<string, string>();
-
         public static void ClearCookies()
         {
-            lock (Cookies)
-                Cookies.Clear();
         }
     }
 }

@@ -105,7 +105,7 @@ namespace Xamarin.Forms.Platform.Android
             return await response.Content.ReadAsStreamAsync().ConfigureAwait(false);
         }
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => new IsolatedStorageFile(FilesFolder(_context));
+        public IIsolatedStorageFile GetUserStoreForApplication() => new IsolatedStorageFile(_context.FilesDir.AbsolutePath);
 
         public void OpenUriAction(Uri uri) => Screen.OpenUri(uri);
 
@@ -113,9 +113,6 @@ namespace Xamarin.Forms.Platform.Android
 
         public SizeRequest GetNativeSize(VisualElement view, double widthConstraint, double heightConstraint) =>
             new SizeRequest(new Size(0, 0));
-
-        /// <summary>The app's files folder (Context.FilesDir), where Application.Properties are kept.</summary>
-        internal static string FilesFolder(Context context) => context.FilesDir.AbsolutePath;
 
         /// <summary>Animation frames, every 16 ms of real time, delivered on the main loop.</summary>
         private sealed class AndroidTicker : Ticker
@@ -163,11 +160,8 @@ namespace Xamarin.Forms.Platform.Android
             public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) =>
                 OpenFileAsync(path, mode, access, FileShare.Read);
 
-            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share)
-            {
-                Directory.CreateDirectory(_root);
-                return Task.FromResult<Stream>(new FileStream(PathOf(path), mode, access, share));
-            }
+            public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) =>
+                Task.FromResult<Stream>(new FileStream(PathOf(path), mode, access, share));
         }
     }
 }

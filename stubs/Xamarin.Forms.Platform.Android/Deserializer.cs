@@ -67,8 +67,7 @@ namespace Xamarin.Forms.Platform.Android
                 }
             }
 
-            var folder = AndroidPlatformServices.FilesFolder(Forms.Context);
-            var target = Path.Combine(folder, PropertyStoreFile);
+            var target = Path.Combine(Forms.Context.FilesDir.AbsolutePath, PropertyStoreFile);
             if (File.Exists(target))
             {
                 File.Delete(target);

@@ -1,6 +1,6 @@
 // Stands in for Xamarin.Forms.Platform.Android's Forms class: Init installs Xamarin.Forms' platform services on the
-// Android stand-in (its main loop, timers and files folder), registers the renderers and effects the loaded
-// assemblies export, and sets up the screen.
+// Android stand-in (its main loop, timers and files folder), registers (on the first Init of the process, as the real
+// one) the renderers and effects the loaded assemblies export, and sets up the screen.
 using System;
 using Android.Content;
 using Android.OS;
@@ -24,14 +24,17 @@ namespace Xamarin.Forms
             Device.PlatformServices = new AndroidPlatformServices(activity);
             Device.SetIdiom(TargetIdiom.Phone);
 
-            DependencyService.Register<ISystemResourcesProvider, ResourcesProvider>();
-            DependencyService.Register<IDeserializer, Deserializer>();
+            if (!IsInitialized)
+            {
+                DependencyService.Register<ISystemResourcesProvider, ResourcesProvider>();
+                DependencyService.Register<IDeserializer, Deserializer>();
 
-            // Every loaded assembly's [assembly: ExportRenderer], [assembly: ExportEffect] and
-            // [ResolutionGroupName]; this assembly's own renderers go first, so the app's override them.
-            Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
+                // Every loaded assembly's [assembly: ExportRenderer], [assembly: ExportEffect] and
+                // [ResolutionGroupName]; this assembly's own renderers go first, so the app's override them.
+                Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
+            }
 
-            Screen.Init(activity);
+            Screen.Init();
             IsInitialized = true;
         }
     }

@@ -23,7 +23,6 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         private Xamarin.Forms.Application _application;
-        private LifecycleState _previousState;
         private LifecycleState _currentState;
 
         public static int TabLayoutResource { get; set; }
@@ -91,22 +90,22 @@ namespace Xamarin.Forms.Platform.Android
 
         private void SetState(LifecycleState state)
         {
-            _previousState = _currentState;
+            var previous = _currentState;
             _currentState = state;
 
             if (_application == null)
             {
                 return;
             }
-            if (_previousState == LifecycleState.Create && _currentState == LifecycleState.Start)
+            if (previous == LifecycleState.Create && _currentState == LifecycleState.Start)
             {
                 _application.SendStart();
             }
-            else if (_previousState == LifecycleState.Restart && _currentState == LifecycleState.Start)
+            else if (previous == LifecycleState.Restart && _currentState == LifecycleState.Start)
             {
                 _application.SendResume();
             }
-            else if (_previousState == LifecycleState.Pause && _currentState == LifecycleState.Stop)
+            else if (previous == LifecycleState.Pause && _currentState == LifecycleState.Stop)
             {
                 _application.SendSleep();
             }

@@ -10,11 +10,9 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using Android.App;
 using Android.Content;
-using Android.OS;
 using Android.Text;
 using Android.Text.Style;
 using Rg.Plugins.Popup.Pages;
@@ -26,31 +24,23 @@ namespace Xamarin.Forms.Platform.Android
 {
     public static class Screen
     {
-        private static readonly object Gate = new object();
         private static readonly object Subscriber = new object();
         private static readonly List<ScreenAlert> OpenAlerts = new List<ScreenAlert>();
         private static readonly List<Uri> Opened = new List<Uri>();
         private static readonly List<string> PrintedLines = new List<string>();
-        private static readonly List<Exception> RendererErrors = new List<Exception>();
         private static readonly Dictionary<VisualElement, IVisualElementRenderer> Renderers = new Dictionary<VisualElement, IVisualElementRenderer>();
         private static readonly HashSet<Page> RenderedPages = new HashSet<Page>();
         private static readonly HashSet<Page> Watched = new HashSet<Page>();
         private static readonly Dictionary<ListView, ITemplatedItemsList<Cell>> WatchedLists = new Dictionary<ListView, ITemplatedItemsList<Cell>>();
         private static List<Page> _visible = new List<Page>();
-        private static Context _context;
         private static Activity _activity;
         private static Application _application;
         private static string _shown;
         private static bool _refreshing;
         private static bool _dirty;
-        private static TextWriter _out;
 
-        /// <summary>Where the screen prints: the Android host's output unless set.</summary>
-        public static TextWriter Out
-        {
-            get => _out ?? AndroidHost.Current?.Output ?? Console.Out;
-            set => _out = value == null ? null : TextWriter.Synchronized(value);
-        }
+        /// <summary>Where the screen prints: the Android host's output.</summary>
+        private static TextWriter Out => AndroidHost.Current?.Output ?? Console.Out;
 
         /// <summary>Every line the screen printed since Forms.Init.</summary>
         public static IReadOnlyList<string> Lines => Snapshot(PrintedLines);
@@ -70,14 +60,8 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>The dialog in front (the last one opened and still open), or null.</summary>
         public static ScreenAlert Alert => Snapshot(OpenAlerts).LastOrDefault();
 
-        /// <summary>Every dialog still open, oldest first.</summary>
-        public static IReadOnlyList<ScreenAlert> Alerts => Snapshot(OpenAlerts);
-
         /// <summary>The URIs the app opened with Device.OpenUri since Forms.Init.</summary>
         public static IReadOnlyList<Uri> OpenedUris => Snapshot(Opened);
-
-        /// <summary>What a renderer threw while taking its element.</summary>
-        public static IReadOnlyList<Exception> Errors => Snapshot(RendererErrors);
 
         public static void Print(string line)
         {
@@ -149,45 +133,8 @@ namespace Xamarin.Forms.Platform.Android
             OnMain(() =>
             {
                 Print($"[screen] tap {Describe(element)}");
-                switch (element)
-                {
-                    case Button button:
-                        button.SendClicked();
-                        return;
-                    case ImageButton imageButton:
-                        imageButton.SendClicked();
-                        return;
-                    case MenuItem menuItem:
-                        ((IMenuItemController)menuItem).Activate();
-                        return;
-                    case Switch toggle:
-                        toggle.IsToggled = !toggle.IsToggled;
-                        return;
-                }
-
-                for (var e = element; e != null && !(e is Page); e = e.Parent)
-                {
-                    if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
-                    {
-                        foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
-                        {
-                            recognizer.SendTapped(view);
-                        }
-                        return;
-                    }
-                    if (e is Cell cell && cell.Parent is ListView list)
-                    {
-                        TapRow(list, cell);
-                        return;
-                    }
-                    if (e is Cell tableCell && tableCell.Parent is TableView table)
-                    {
-                        // As the platform's table adapter: the row is selected, which taps its cell.
-                        ((ITableViewController)table).Model.RowSelected(tableCell);
-                        return;
-                    }
-                }
-                throw new InvalidOperationException($"{Describe(element)} does not take taps.");
+                var tap = TapActionFor(element) ?? throw new InvalidOperationException($"{Describe(element)} does not take taps.");
+                tap();
             });
         }
 
@@ -259,7 +206,7 @@ namespace Xamarin.Forms.Platform.Android
             {
                 var renderer = RendererOf(webView) as WebViewRenderer ?? throw new InvalidOperationException("The web view has no renderer.");
                 Print($"[screen] tap link {url}");
-                renderer.FollowLink(url);
+                renderer.LoadUrl(url);
             });
         }
 
@@ -300,11 +247,12 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>Waits for a page of type T to be in front and returns it.</summary>
         public static T WaitForPage<T>(int timeoutMillis = 10000) where T : Page
         {
-            if (!WaitFor(() => _visible.LastOrDefault() is T, timeoutMillis))
+            T page = null;
+            if (!WaitFor(() => (page = _visible.LastOrDefault() as T) != null, timeoutMillis))
             {
                 throw new TimeoutException($"{typeof(T).Name} did not come to the front; in front: {Describe(Front)}.");
             }
-            return (T)Front;
+            return page;
         }
 
         /// <summary>Waits for a dialog to be open and returns the front one.</summary>
@@ -319,9 +267,8 @@ namespace Xamarin.Forms.Platform.Android
 
         // ---- the platform ----
 
-        internal static void Init(Context context)
+        internal static void Init()
         {
-            _context = context;
             lock (OpenAlerts)
             {
                 OpenAlerts.Clear();
@@ -334,15 +281,11 @@ namespace Xamarin.Forms.Platform.Android
             {
                 PrintedLines.Clear();
             }
-            lock (RendererErrors)
-            {
-                RendererErrors.Clear();
-            }
 
             MessagingCenter.Unsubscribe<Page, AlertArguments>(Subscriber, Page.AlertSignalName);
             MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(Subscriber, Page.ActionSheetSignalName);
-            MessagingCenter.Subscribe<Page, AlertArguments>(Subscriber, Page.AlertSignalName, (page, args) => ShowAlert(new ScreenAlert(page, args)));
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(Subscriber, Page.ActionSheetSignalName, (page, args) => ShowAlert(new ScreenAlert(page, args)));
+            MessagingCenter.Subscribe<Page, AlertArguments>(Subscriber, Page.AlertSignalName, (page, args) => ShowAlert(new ScreenAlert(args)));
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(Subscriber, Page.ActionSheetSignalName, (page, args) => ShowAlert(new ScreenAlert(args)));
         }
 
         internal static void Show(Activity activity, Application application)
@@ -379,7 +322,7 @@ namespace Xamarin.Forms.Platform.Android
             // As Android's platform does: the VIEW intent goes to whatever takes it (the browser, or the app itself).
             var intent = new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(uri.AbsoluteUri));
             intent.SetFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
-            _context.StartActivity(intent);
+            Forms.Context.StartActivity(intent);
         }
 
         /// <summary>The back key, as the platform hands it to the pages: the top modal, else MainPage (a NavigationPage
@@ -485,10 +428,10 @@ namespace Xamarin.Forms.Platform.Android
         /// (a page's Appearing navigating on) is taken in the same pass.</summary>
         private static void Refresh()
         {
-            var looper = Looper.MainLooper;
-            if (looper != null && !looper.IsCurrentThread)
+            var host = AndroidHost.Current;
+            if (host != null && !host.IsMainThread)
             {
-                Later(Refresh);
+                host.Post(Refresh);
                 return;
             }
             if (_refreshing)
@@ -629,10 +572,6 @@ namespace Xamarin.Forms.Platform.Android
                 }
                 catch (Exception e)
                 {
-                    lock (RendererErrors)
-                    {
-                        RendererErrors.Add(e);
-                    }
                     Print($"[screen] the renderer of {Describe(visual)} failed: {e}");
                 }
             }
@@ -678,11 +617,11 @@ namespace Xamarin.Forms.Platform.Android
             var type = Registrar.Registered.GetHandlerTypeForObject(element);
             if (type == null || !typeof(IVisualElementRenderer).IsAssignableFrom(type))
             {
-                return new DefaultRenderer(_activity ?? _context);
+                return new DefaultRenderer(_activity ?? Forms.Context);
             }
             var withContext = type.GetConstructor(new[] { typeof(Context) });
             return (IVisualElementRenderer)(withContext != null
-                ? withContext.Invoke(new object[] { _activity ?? _context })
+                ? withContext.Invoke(new object[] { _activity ?? Forms.Context })
                 : Activator.CreateInstance(type));
         }
 
@@ -800,17 +739,47 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
-        private static bool IsTappable(Element element)
+        private static bool IsTappable(Element element) => TapActionFor(element) != null;
+
+        /// <summary>What a tap on the element does: a button is clicked, a toolbar item activated, a switch toggled, else
+        /// its (or its nearest ancestor's) tap gesture recognizers fire or its row is tapped; null when nothing takes it.</summary>
+        private static Action TapActionFor(Element element)
         {
+            switch (element)
+            {
+                case Button button:
+                    return button.SendClicked;
+                case ImageButton imageButton:
+                    return imageButton.SendClicked;
+                case MenuItem menuItem:
+                    return ((IMenuItemController)menuItem).Activate;
+                case Switch toggle:
+                    return () => toggle.IsToggled = !toggle.IsToggled;
+            }
+
             for (var e = element; e != null && !(e is Page); e = e.Parent)
             {
-                if (e is Button || e is ImageButton || e is MenuItem || e is Switch || e is Cell
-                    || (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any()))
+                if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
                 {
-                    return true;
+                    return () =>
+                    {
+                        foreach (var recognizer in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                        {
+                            recognizer.SendTapped(view);
+                        }
+                    };
+                }
+                if (e is Cell cell && cell.Parent is ListView list)
+                {
+                    return () => TapRow(list, cell);
+                }
+                if (e is Cell tableCell && tableCell.Parent is TableView table)
+                {
+                    // As the platform's table adapter: the row is selected, which taps its cell.
+                    return () => ((ITableViewController)table).Model.RowSelected(tableCell);
                 }
             }
-            return false;
+            return null;
         }
 
         private static string Describe(Element element)
@@ -832,17 +801,17 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
-        /// <summary>Runs on the device's main thread: at once when there, else posted.</summary>
+        /// <summary>Runs on the device's main thread: at once when there (or when no device runs), else posted.</summary>
         private static void Later(Action action)
         {
-            var looper = Looper.MainLooper;
-            if (looper == null || looper.IsCurrentThread)
+            var host = AndroidHost.Current;
+            if (host == null || host.IsMainThread)
             {
                 action();
             }
             else
             {
-                new Handler(looper).Post(action);
+                host.Post(action);
             }
         }
 
@@ -855,38 +824,8 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>Runs on the device's main thread and waits; at once when already there or when no device runs.</summary>
         private static T OnMain<T>(Func<T> func)
         {
-            var looper = Looper.MainLooper;
-            if (looper == null || looper.IsCurrentThread)
-            {
-                return func();
-            }
-
-            var result = default(T);
-            Exception error = null;
-            using (var done = new ManualResetEventSlim())
-            {
-                new Handler(looper).Post(() =>
-                {
-                    try
-                    {
-                        result = func();
-                    }
-                    catch (Exception e)
-                    {
-                        error = e;
-                    }
-                    finally
-                    {
-                        done.Set();
-                    }
-                });
-                done.Wait();
-            }
-            if (error != null)
-            {
-                ExceptionDispatchInfo.Capture(error).Throw();
-            }
-            return result;
+            var host = AndroidHost.Current;
+            return host == null ? func() : host.Invoke(func);
         }
     }
 }

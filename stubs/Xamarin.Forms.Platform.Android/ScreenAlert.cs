@@ -11,9 +11,8 @@ namespace Xamarin.Forms.Platform.Android
         private readonly AlertArguments _alert;
         private readonly ActionSheetArguments _sheet;
 
-        internal ScreenAlert(Page page, AlertArguments alert)
+        internal ScreenAlert(AlertArguments alert)
         {
-            Page = page;
             _alert = alert;
             Title = alert.Title;
             Message = alert.Message;
@@ -22,22 +21,14 @@ namespace Xamarin.Forms.Platform.Android
             Buttons = new[] { alert.Accept, alert.Cancel }.Where(b => b != null).ToList();
         }
 
-        internal ScreenAlert(Page page, ActionSheetArguments sheet)
+        internal ScreenAlert(ActionSheetArguments sheet)
         {
-            Page = page;
             _sheet = sheet;
-            IsActionSheet = true;
             Title = sheet.Title;
             Cancel = sheet.Cancel;
-            Destruction = sheet.Destruction;
             Buttons = new[] { sheet.Destruction }.Concat(sheet.Buttons ?? Enumerable.Empty<string>()).Concat(new[] { sheet.Cancel })
                 .Where(b => b != null).ToList();
         }
-
-        /// <summary>The page that asked for it.</summary>
-        public Page Page { get; }
-
-        public bool IsActionSheet { get; }
 
         public string Title { get; }
 
@@ -48,19 +39,13 @@ namespace Xamarin.Forms.Platform.Android
 
         public string Cancel { get; }
 
-        public string Destruction { get; }
-
         /// <summary>Every button, in the order the dialog shows them.</summary>
         public IReadOnlyList<string> Buttons { get; }
 
-        /// <summary>The button pressed, once it is.</summary>
-        public string Pressed { get; private set; }
-
-        public bool IsOpen => Pressed == null;
+        private bool IsActionSheet => _sheet != null;
 
         internal void Press(string button)
         {
-            Pressed = button;
             if (IsActionSheet)
             {
                 _sheet.SetResult(button);

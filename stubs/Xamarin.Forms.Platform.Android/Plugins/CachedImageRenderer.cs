@@ -1,5 +1,5 @@
 // Stands in for FFImageLoading.Forms' Android half (FFImageLoading.Forms.Droid.CachedImageRenderer): the renderer of
-// CachedImage; Init is what the app calls at start so the renderer is there (and says whether the fast renderer is used).
+// CachedImage; Init is what the app calls at start so the renderer is there.
 using System;
 using Android.Content;
 using FFImageLoading.Forms;
@@ -18,14 +18,8 @@ namespace FFImageLoading.Forms.Droid
         {
         }
 
-        public static bool IsInitialized { get; private set; }
-
-        public static bool FastRenderer { get; private set; }
-
         public static void Init(bool? enableFastRenderer)
         {
-            FastRenderer = enableFastRenderer ?? false;
-            IsInitialized = true;
         }
 
         protected override void OnElementChanged(ElementChangedEventArgs<CachedImage> e)

@@ -1,5 +1,5 @@
-// Stands in for Rg.Plugins.Popup's Android half (Rg.Plugins.Popup.Popup): Init ties the popups to the activity, and
-// SendBackPressed hands the back key to the top popup first.
+// Stands in for Rg.Plugins.Popup's Android half (Rg.Plugins.Popup.Popup): Init, as the activity starts, leaves no popup
+// open, and SendBackPressed hands the back key to the top popup first.
 using System;
 using Android.Content;
 using Android.OS;
@@ -9,15 +9,9 @@ namespace Rg.Plugins.Popup
 {
     public static class Popup
     {
-        public static Context Context { get; private set; }
-
-        public static bool IsInitialized { get; private set; }
-
         public static void Init(Context context, Bundle bundle)
         {
-            Context = context;
             PopupNavigation.Clear();
-            IsInitialized = true;
         }
 
         /// <summary>With a popup open, the top popup takes the back key (it closes unless it handles the key) and true is

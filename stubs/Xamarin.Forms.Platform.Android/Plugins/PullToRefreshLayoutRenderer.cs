@@ -4,11 +4,8 @@ namespace Refractored.XamForms.PullToRefresh.Droid
 {
     public class PullToRefreshLayoutRenderer
     {
-        public static bool IsInitialized { get; private set; }
-
         public static void Init()
         {
-            IsInitialized = true;
         }
     }
 }

@@ -38,12 +38,7 @@ namespace Xamarin.Forms.Platform.Android
 
             if (e.OldElement != null)
             {
-                var old = (IWebViewController)e.OldElement;
-                old.EvalRequested -= OnEvalRequested;
-                old.EvaluateJavaScriptRequested -= OnEvaluateJavaScriptRequested;
-                old.GoBackRequested -= OnGoBackRequested;
-                old.GoForwardRequested -= OnGoForwardRequested;
-                old.ReloadRequested -= OnReloadRequested;
+                Unhook(e.OldElement);
             }
 
             if (e.NewElement != null)
@@ -76,13 +71,6 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         public void LoadUrl(string url)
-        {
-            _eventState = WebNavigationEvent.NewPage;
-            OpenInPage(url);
-        }
-
-        /// <summary>A link tapped in the page: the element may cancel it, else the page goes there.</summary>
-        internal void FollowLink(string url)
         {
             _eventState = WebNavigationEvent.NewPage;
             OpenInPage(url);
@@ -177,14 +165,18 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (disposing && Element != null)
             {
-                var controller = (IWebViewController)Element;
-                controller.EvalRequested -= OnEvalRequested;
-                controller.EvaluateJavaScriptRequested -= OnEvaluateJavaScriptRequested;
-                controller.GoBackRequested -= OnGoBackRequested;
-                controller.GoForwardRequested -= OnGoForwardRequested;
-                controller.ReloadRequested -= OnReloadRequested;
+                Unhook(Element);
             }
             base.Dispose(disposing);
+        }
+
+        private void Unhook(IWebViewController controller)
+        {
+            controller.EvalRequested -= OnEvalRequested;
+            controller.EvaluateJavaScriptRequested -= OnEvaluateJavaScriptRequested;
+            controller.GoBackRequested -= OnGoBackRequested;
+            controller.GoForwardRequested -= OnGoForwardRequested;
+            controller.ReloadRequested -= OnReloadRequested;
         }
     }
 }
