@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenroTra.Core.Resources;
-using ZenroTra.Core.ViewModels.Settings;
 using ZenroTra.Forms.Views;
 using ZenroTra.Forms.Views.Common;
 using ZenroTra.Forms.Views.Program;
@@ -69,20 +68,14 @@ namespace ZenroTra.App.Tests
         [Fact]
         public void UnreachableBackendShowsNoConnectionThenDisconnected()
         {
-            var port = Server.Port;
-            Server.Stop();
-            try
+            WhileServerDown(() =>
             {
                 Launch();
 
                 Assert.Equal(Strings.NoNetworkConnection, Screen.WaitForAlert().Message);
                 Screen.Answer(true);
                 Assert.True(Screen.WaitFor(() => Screen.Find<Label>(Strings.NetworkIsDisconnected)?.IsVisible == true));
-            }
-            finally
-            {
-                Server.Start(port);
-            }
+            });
         }
 
         [Fact]
@@ -113,14 +106,8 @@ namespace ZenroTra.App.Tests
         public void ChosenLanguageIsKeptAndTheTabsOpenInIt()
         {
             var files = NewFilesDir();
-            Launch(files);
-            Screen.WaitForPage<PrivacyPolicyPage>();
-            Screen.Tap("Continue");
-            var languages = (LanguageViewModel)Screen.WaitForPage<LanguagePage>().BindingContext;
-
             Server.ClearRequests();
-            Screen.TapItem(languages.LanguageList.Single(lang => lang.LangKey == "ar"));
-            Screen.Tap(Strings.Select);
+            LaunchToTabs("ar", files);
             // The program tab comes with the notices' popup over it.
             Assert.True(Screen.WaitFor(() => Screen.Pages.OfType<MainListPage>().Any()));
             var tabs = Screen.Pages.OfType<AppTabbedPage>().Single();

@@ -2,14 +2,23 @@ using System;
 using System.IO;
 using System.Linq;
 using Android.App;
+using Autofac;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using ZenroTra.Core.ApplicationObjects;
+using ZenroTra.Core.Models;
 using ZenroTra.Core.Resources;
+using ZenroTra.Core.Services;
+using ZenroTra.Core.ViewModels.Live;
 using ZenroTra.Core.ViewModels.Settings;
 using ZenroTra.Droid;
+using ZenroTra.Droid.Services;
 using ZenroTra.Forms.Views;
 using ZenroTra.Forms.Views.Common;
+using ZenroTra.Forms.Views.Live;
+using ZenroTra.Forms.Views.Program;
 using ZenroTra.Forms.Views.Settings;
+using ZenroTra.Forms.Views.TopInformation;
 using ZenroTra.Stubs;
 
 // One device and one backend at a time.
@@ -58,11 +67,60 @@ namespace ZenroTra.App.Tests
             var device = Launch(filesDir);
             Screen.WaitForPage<PrivacyPolicyPage>();
             Screen.Tap("Continue");
+            ChooseLanguage(language);
+            Assert.True(Screen.WaitFor(() => Screen.Pages.OfType<AppTabbedPage>().Any()));
+            return device;
+        }
+
+        /// <summary>LaunchToTabs with the notices' popup closed: the Program tab in front.</summary>
+        protected static AndroidHost LaunchToPrograms(string language = "en", string filesDir = null)
+        {
+            var device = LaunchToTabs(language, filesDir);
+            Screen.WaitForPage<TopPopupPage>();
+            Screen.Tap(Strings.OK);
+            Screen.WaitForPage<MainListPage>();
+            return device;
+        }
+
+        /// <summary>On the language page: taps the language's row, then Select.</summary>
+        protected static void ChooseLanguage(string language)
+        {
             var languages = (LanguageViewModel)Screen.WaitForPage<LanguagePage>().BindingContext;
             Screen.TapItem(languages.LanguageList.Single(lang => lang.LangKey == language));
             Screen.Tap(Strings.Select);
-            Assert.True(Screen.WaitFor(() => Screen.Pages.OfType<AppTabbedPage>().Any()));
-            return device;
+        }
+
+        /// <summary>Taps the Live tab and returns its timetable.</summary>
+        protected static TimeTableViewModel OpenTimetable()
+        {
+            Screen.TapTab(1);
+            return (TimeTableViewModel)Screen.WaitForPage<TimeTablePage>().BindingContext;
+        }
+
+        /// <summary>The timetable's slot on now, once it is listed.</summary>
+        protected static LiveContentsViewCellModel NowSlot(TimeTableViewModel timetable)
+        {
+            LiveContentsViewCellModel now = null;
+            Assert.True(Screen.WaitFor(() => (now = timetable.GroupedLiveList.SelectMany(group => group).FirstOrDefault(slot => slot.IsNow.Value)) != null));
+            return now;
+        }
+
+        /// <summary>The app's audio service (one for the app's life).</summary>
+        protected static AudioService_Droid Audio => (AudioService_Droid)AppContainer.Container.Resolve<IAudioService>();
+
+        /// <summary>Runs action with the backend unreachable, then starts it again on its port.</summary>
+        protected static void WhileServerDown(Action action)
+        {
+            var port = Server.Port;
+            Server.Stop();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Server.Start(port);
+            }
         }
 
         public void Dispose() => AndroidHost.Current?.Shutdown();

@@ -1,60 +1,32 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
 using Android.App;
-using Autofac;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenroTra.App.Tests;
-using ZenroTra.Core.ApplicationObjects;
 using ZenroTra.Core.Models;
-using ZenroTra.Core.Resources;
 using ZenroTra.Core.Services;
 using ZenroTra.Core.ViewModels.Live;
 using ZenroTra.Core.ViewModels.Program;
-using ZenroTra.Droid.Services;
-using ZenroTra.Forms.Views.Live;
 using ZenroTra.Forms.Views.Program;
-using ZenroTra.Forms.Views.TopInformation;
 
 namespace ZenroTra.Audio.Tests
 {
     /// <summary>
     /// The app taken to its tabs with the notices closed, and the ways in to the player: a
-    /// program's details page, the timetable's "now" slot, the player bar. Every state the audio
-    /// service takes from then on is kept in States.
+    /// program's details page, the timetable's "now" slot, the player bar.
     /// </summary>
     public abstract class AudioApp : TheApp
     {
         /// <summary>The media notification's id.</summary>
         protected const int MediaNotification = 2016;
 
-        protected readonly List<AudioState> States = new List<AudioState>();
-
-        protected AndroidHost Device { get; private set; }
-
-        /// <summary>The app's audio service (one for the app's life).</summary>
-        protected static AudioService_Droid Audio => (AudioService_Droid)AppContainer.Container.Resolve<IAudioService>();
-
-        protected void LaunchToPrograms()
-        {
-            Device = LaunchToTabs();
-            Screen.WaitForPage<TopPopupPage>();
-            Screen.Tap(Strings.OK);
-            Screen.WaitForPage<MainListPage>();
-            Audio.State.Subscribe(state =>
-            {
-                lock (States)
-                {
-                    States.Add(state);
-                }
-            });
-        }
+        /// <summary>The device the test launched.</summary>
+        protected static AndroidHost Device => AndroidHost.Current;
 
         /// <summary>The first program's details page, its play button not yet tapped.</summary>
-        protected DetailsViewModel OpenProgram()
+        protected static DetailsViewModel OpenProgram()
         {
             LaunchToPrograms();
             var programs = (MainListViewModel)Screen.Front.BindingContext;
@@ -63,14 +35,12 @@ namespace ZenroTra.Audio.Tests
             return (DetailsViewModel)Screen.WaitForPage<DetailsPage>().BindingContext;
         }
 
-        /// <summary>The timetable and the slot on now, as the Live tab shows them.</summary>
-        protected (TimeTableViewModel Timetable, LiveContentsViewCellModel Now) OpenTimetable()
+        /// <summary>A fresh install taken to the Live tab: the timetable and the slot on now, as it shows them.</summary>
+        protected static (TimeTableViewModel Timetable, LiveContentsViewCellModel Now) LaunchToTimetable()
         {
             LaunchToPrograms();
-            Screen.TapTab(1);
-            var timetable = (TimeTableViewModel)Screen.WaitForPage<TimeTablePage>().BindingContext;
-            Assert.True(Screen.WaitFor(() => timetable.GroupedLiveList.SelectMany(g => g).Any(c => c.IsNow.Value)));
-            return (timetable, timetable.GroupedLiveList.SelectMany(g => g).First(c => c.IsNow.Value));
+            var timetable = OpenTimetable();
+            return (timetable, NowSlot(timetable));
         }
 
         /// <summary>The button on the screen bound to command (the player bar's or the page's own).</summary>

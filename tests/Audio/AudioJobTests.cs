@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
 using Android.Runtime;
@@ -23,10 +24,18 @@ namespace ZenroTra.Audio.Tests
         public void ProgramDetailsPlaysTheClipSeeksPausesAndStops()
         {
             var details = OpenProgram();
+            var states = new List<AudioState>();
+            Audio.State.Subscribe(state =>
+            {
+                lock (states)
+                {
+                    states.Add(state);
+                }
+            });
             Screen.Tap(ButtonFor(details.PlayCommand));
 
             Until(AudioState.Play);
-            Assert.Equal(new[] { AudioState.Release, AudioState.Load, AudioState.Play }, States);
+            Assert.Equal(new[] { AudioState.Release, AudioState.Load, AudioState.Play }, states);
             var playPause = ButtonFor(details.AudioPlayPauseCommand);
             Assert.Equal("❚❚", playPause.Text);
             Assert.True(Screen.WaitFor(() => Screen.Find<Label>("1:00") != null));
@@ -61,7 +70,7 @@ namespace ZenroTra.Audio.Tests
         [Fact]
         public void LiveNowSlotPlaysItsStreamPausesOnASecondTapAndStopsPastItsEnd()
         {
-            var (_, now) = OpenTimetable();
+            var (_, now) = LaunchToTimetable();
 
             Screen.TapItem(now);
             Until(AudioState.Play);
@@ -103,9 +112,7 @@ namespace ZenroTra.Audio.Tests
         public void UnreachableStreamFailsWithTheNetworkAlertThenStops()
         {
             var details = OpenProgram();
-            var port = Server.Port;
-            Server.Stop();
-            try
+            WhileServerDown(() =>
             {
                 Screen.Tap(ButtonFor(details.PlayCommand));
 
@@ -115,11 +122,7 @@ namespace ZenroTra.Audio.Tests
                 Screen.Answer(true);
                 Until(AudioState.Stop);
                 Assert.Null(Device.FindNotification(MediaNotification));
-            }
-            finally
-            {
-                Server.Start(port);
-            }
+            });
         }
 
         [Fact]
@@ -152,7 +155,7 @@ namespace ZenroTra.Audio.Tests
         [Fact]
         public void EachPlayIsAHeartbeatSessionThatPauseResumeAndStopReport()
         {
-            var (timetable, now) = OpenTimetable();
+            var (timetable, now) = LaunchToTimetable();
             var mark = JniVM.Calls.Count;
 
             Screen.TapItem(now);

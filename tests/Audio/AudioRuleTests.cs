@@ -64,7 +64,7 @@ namespace ZenroTra.Audio.Tests
         [Fact]
         public void LiveStreamWithinTheBufferAfterItsEndGoesOn()
         {
-            var (_, now) = OpenTimetable();
+            var (_, now) = LaunchToTimetable();
             Screen.TapItem(now);
             Until(AudioState.Play);
 

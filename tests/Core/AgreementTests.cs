@@ -11,7 +11,7 @@ namespace ZenroTra.Core.Tests
     public class AgreementTests
     {
         static string Config(string agreementUpdate) =>
-            "{ \"Common\": { \"AgreementUpdate\": " + (agreementUpdate == null ? "null" : $"\"{agreementUpdate}\"") +
+            $"{{ \"Common\": {{ \"AgreementUpdate\": \"{agreementUpdate}\"" +
             ", \"AgreementTitle\": \"Terms\", \"AgreementText\": \"Read<br />this\", \"AgreementButtonLabel\": \"Agree\" }," +
             "  \"lang\": { \"en\": \"English\" } }";
 

@@ -1,10 +1,10 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 using ZenroTra.Core.Models;
 using ZenroTra.Core.Resources;
 using ZenroTra.Core.ViewModels;
+using ZenroTra.Stubs;
 
 namespace ZenroTra.Core.Tests
 {
@@ -16,16 +16,17 @@ namespace ZenroTra.Core.Tests
     {
         static string Config(string server, bool withLangSet = true) =>
             "{ \"lang\": { \"en\": \"English\", \"fr\": \"Français\", \"ar\": \"العربية\" }," +
-            "  \"url\": { " + (withLangSet ? $"\"LangSet\": \"{server}/langset/{{lang}}.json\", " : "") +
-            $"           \"Information\": \"{server}/notice.json\" }}," +
-            $"  \"api\": {{ \"News\": \"{server}/news/{{lang}}/news.json\" }} }}";
+            "  \"url\": { " + (withLangSet ? $"\"LangSet\": \"{server}/app/radio/langset/{{lang}}.json\", " : "") +
+            $"           \"Information\": \"{server}/app/radio/information.json\" }}," +
+            $"  \"api\": {{ \"News\": \"{server}/api/{{lang}}/news.json\" }} }}";
 
-        static LocalServer Server() => new LocalServer(new Dictionary<string, string>
+        /// <summary>The backend stand-in with its data as shipped.</summary>
+        static RadioServer Server()
         {
-            ["/langset/fr.json"] = "{ \"radio_news_ondemand\": \"Les infos\", \"mdy_fmt\": \"%date %month %year\" }",
-            ["/news/fr/news.json"] = "{ \"data\": { \"audio\": \"news/fr/0401\" } }",
-            ["/notice.json"] = "{ \"notice\": [] }",
-        });
+            var server = new RadioServer();
+            server.Start();
+            return server;
+        }
 
         [Theory]
         [InlineData(false, "Root Common.AppTabbed")] // first run goes on to the tabs
@@ -44,13 +45,13 @@ namespace ZenroTra.Core.Tests
                 Assert.Equal(new[] { ("en", true), ("fr", false), ("ar", false) },
                              vm.LanguageList.Select(l => (l.LangKey, l.IsCheck.Value)));
 
-                vm.SelectedItemCommand.Execute(vm.LanguageList.Single(l => l.LangKey == "fr"));
+                vm.SelectedItemCommand.Execute(vm.LanguageList.Single(l => l.LangKey == "ar"));
                 await vm.SelectCommand.ExecuteAsync();
 
-                Assert.Equal(new[] { "/langset/fr.json", "/news/fr/news.json", "/notice.json" }, server.Requests);
-                Assert.Equal("Les infos", JsonDataStore.LangSetModel.RadioNewsOndemand);
-                Assert.Equal("news/fr/0401", JsonDataStore.NewsModel.Data.Audio);
-                Assert.Equal("fr", setup.Storage.LoadProperty<string>(Constants.LanguageKey));
+                Assert.Equal(new[] { "/app/radio/langset/ar.json", "/api/ar/news.json", "/app/radio/information.json" }, server.Requests);
+                Assert.Equal("آخر الأخبار", JsonDataStore.LangSetModel.RadioNewsOndemand);
+                Assert.Equal("ar/latest.m3u8", JsonDataStore.NewsModel.Data.Audio);
+                Assert.Equal("ar", setup.Storage.LoadProperty<string>(Constants.LanguageKey));
                 Assert.True(setup.Storage.LoadProperty<bool>(Constants.LanguageSelectClickedPropertyKey));
                 Assert.Equal(new[] { then }, setup.Navigation.Log);
             }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using Android.App;
-using Autofac;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenroTra.Core.ApplicationObjects;
@@ -11,8 +10,6 @@ using ZenroTra.Core.Resources;
 using ZenroTra.Core.Services;
 using ZenroTra.Core.ViewModels.Live;
 using ZenroTra.Droid;
-using ZenroTra.Forms.Views.Live;
-using ZenroTra.Forms.Views.TopInformation;
 
 namespace ZenroTra.App.Tests
 {
@@ -22,16 +19,12 @@ namespace ZenroTra.App.Tests
     /// </summary>
     public abstract class ReminderApp : TheApp
     {
-        /// <summary>Closes the notices of a first launch and opens the Live tab with its slots.</summary>
-        protected static TimeTableViewModel OpenTimetable()
+        /// <summary>Opens the Live tab and returns its future slots once two or more are listed.</summary>
+        protected static LiveContentsViewCellModel[] FutureSlotsOnTheLiveTab()
         {
-            Screen.WaitForPage<TopPopupPage>();
-            Screen.Tap(Strings.OK);
-            Screen.TapTab(1);
-            Assert.True(Screen.WaitFor(() => Screen.Pages.OfType<TimeTablePage>().Any()));
-            var timetable = (TimeTableViewModel)Screen.Pages.OfType<TimeTablePage>().Single().BindingContext;
+            var timetable = OpenTimetable();
             Assert.True(Screen.WaitFor(() => FutureSlots(timetable).Length >= 2));
-            return timetable;
+            return FutureSlots(timetable);
         }
 
         /// <summary>The slots still to come, one per programme, soonest first.</summary>
@@ -60,11 +53,17 @@ namespace ZenroTra.App.Tests
             return AndroidHost.Create(typeof(MainActivity).Assembly, filesDir, output: TextWriter.Null);
         }
 
+        const string ReminderFileName = "notificationData";
+
         protected static string ReminderFile(AndroidHost device)
         {
-            var path = Path.Combine(device.FilesDir, "notificationData");
+            var path = Path.Combine(device.FilesDir, ReminderFileName);
             return File.Exists(path) ? File.ReadAllText(path) : null;
         }
+
+        /// <summary>Writes the reminder file into the files folder, each line ended by "\n".</summary>
+        protected static void WriteReminderFile(string filesDir, params string[] lines) =>
+            File.WriteAllText(Path.Combine(filesDir, ReminderFileName), string.Concat(lines.Select(line => line + "\n")));
 
         /// <summary>A reminder line as the app writes it (8 fields; 7 for one saved without a program id).</summary>
         protected static string Line(string title, TimeSpan fromNow, int fields = 8)
@@ -72,8 +71,6 @@ namespace ZenroTra.App.Tests
             var start = DateTimeOffset.UtcNow.Add(fromNow).ToUnixTimeMilliseconds();
             return string.Join("\t", new object[] { "en", "English", start, start + 3600000, title, "Sub", Server.BaseUrl + "/audio/live/1/index.m3u8", "p1" }.Take(fields));
         }
-
-        protected static IAudioService Audio => AppContainer.Container.Resolve<IAudioService>();
 
         /// <summary>The player plays the given title's stream.</summary>
         protected static bool Plays(LiveContents slot) =>

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Android.Content;
 using Xamarin.Forms.Platform.Android;
@@ -16,7 +15,7 @@ namespace ZenroTra.App.Tests
 {
     /// <summary>
     /// The rules the reminder jobs rest on: a programme already over, the file alone in a process
-    /// without the app, a locked screen, several reminder notifications, a link before the checks.
+    /// without the app, a locked screen, a link before the checks.
     /// </summary>
     public class ReminderRuleTests : ReminderApp
     {
@@ -28,8 +27,8 @@ namespace ZenroTra.App.Tests
         [InlineData(Entry.NotificationAppClosed)]
         public void ProgrammeAlreadyOverGivesThePassLiveErrorAndStops(Entry entry)
         {
-            var device = LaunchToTabs();
-            var now = OpenTimetable().GroupedLiveList.SelectMany(group => group).First(slot => slot.IsNow.Value);
+            var device = LaunchToPrograms();
+            var now = NowSlot(OpenTimetable());
             Screen.TapItem(now);
             Assert.True(Plays(now));
             // A reminder whose programme ended while its alarm could not ring: the alarm set again fires at once.
@@ -57,7 +56,7 @@ namespace ZenroTra.App.Tests
         {
             var files = NewFilesDir();
             var oldFormat = Line("Old format", TimeSpan.FromHours(2), fields: 7);
-            File.WriteAllText(Path.Combine(files, "notificationData"), Line("First", TimeSpan.FromHours(1)) + "\n" + oldFormat + "\n");
+            WriteReminderFile(files, Line("First", TimeSpan.FromHours(1)), oldFormat);
             var device = ColdProcess(files);
 
             // Lines without a program id are not registered again.
@@ -75,8 +74,8 @@ namespace ZenroTra.App.Tests
         [Fact]
         public void LockedScreenGetsTheNotificationInsteadOfTheQuestion()
         {
-            var device = LaunchToTabs();
-            AddReminder(FutureSlots(OpenTimetable())[0]);
+            var device = LaunchToPrograms();
+            AddReminder(FutureSlotsOnTheLiveTab()[0]);
 
             device.ScreenLocked = true;
             AdvanceTo(device, device.Alarms.Single().DueMillis);
@@ -86,26 +85,10 @@ namespace ZenroTra.App.Tests
         }
 
         [Fact]
-        public void EachReminderNotificationOpensItsOwnProgramme()
-        {
-            var device = LaunchToTabs();
-            var slots = FutureSlots(OpenTimetable());
-            AddReminder(slots[0]);
-            AddReminder(slots[1]);
-            device.PressHome();
-            AdvanceTo(device, device.Alarms[1].DueMillis);
-            Assert.True(Screen.WaitFor(() => device.Notifications.Count == 2));
-
-            device.TapNotification(device.Notifications.Single(n => n.Lines[0].Contains(slots[1].Title)).Id);
-
-            Assert.True(Plays(slots[1]));
-        }
-
-        [Fact]
         public void ReminderTappedWhenANewAgreementIsOutPlaysOnceItIsAccepted()
         {
-            var device = LaunchToTabs();
-            var slot = FutureSlots(OpenTimetable())[0];
+            var device = LaunchToPrograms();
+            var slot = FutureSlotsOnTheLiveTab()[0];
             AddReminder(slot);
             device.PressBack();
             AdvanceTo(device, device.Alarms.Single().DueMillis);

@@ -24,8 +24,8 @@ namespace ZenroTra.App.Tests
         [Fact]
         public void FutureSlotReminderIsStoredWithAnAlarmAndDeletedAgain()
         {
-            var device = LaunchToTabs();
-            var slot = FutureSlots(OpenTimetable())[0];
+            var device = LaunchToPrograms();
+            var slot = FutureSlotsOnTheLiveTab()[0];
 
             AddReminder(slot);
             var start = slot.LiveScheduleProgram.StartTime;
@@ -45,8 +45,8 @@ namespace ZenroTra.App.Tests
         [Fact]
         public void AlarmPostsTheNotificationInTheBackgroundAndAsksInFront()
         {
-            var device = LaunchToTabs("ar");
-            var slots = FutureSlots(OpenTimetable());
+            var device = LaunchToPrograms("ar");
+            var slots = FutureSlotsOnTheLiveTab();
             AddReminder(slots[0]);
             AddReminder(slots[1]);
 
@@ -71,9 +71,10 @@ namespace ZenroTra.App.Tests
         [InlineData(false)]
         public void TappingTheReminderNotificationOpensTheTimetableAndPlays(bool appRunning)
         {
-            var device = LaunchToTabs();
-            var slot = FutureSlots(OpenTimetable())[0];
-            AddReminder(slot);
+            var device = LaunchToPrograms();
+            var slots = FutureSlotsOnTheLiveTab();
+            AddReminder(slots[0]);
+            AddReminder(slots[1]);
             var activity = device.TopActivity;
             if (appRunning)
             {
@@ -84,16 +85,17 @@ namespace ZenroTra.App.Tests
                 device.PressBack();
                 Assert.Null(device.TopActivity);
             }
-            AdvanceTo(device, device.Alarms.Single().DueMillis);
-            Assert.True(Screen.WaitFor(() => device.Notifications.Count == 1));
+            // Both alarms ring; the second reminder's notification is the one tapped.
+            AdvanceTo(device, device.Alarms[1].DueMillis);
+            Assert.True(Screen.WaitFor(() => device.Notifications.Count == 2));
 
-            device.TapNotification(device.Notifications[0].Id);
+            device.TapNotification(device.Notifications.Single(n => n.Lines[0].Contains(slots[1].Title)).Id);
 
-            Assert.True(Plays(slot));
+            Assert.True(Plays(slots[1]));
             // The heartbeat's channel carries the reminder's programme.
             var channel = (JniVmObject)((JniVmObject)JniVM.Calls.Last(call => call.Method == "configure"
                 && call.Instance.Class.Name.EndsWith("/AdobeAnalyticsPlugin")).Arguments[0]).GetField("channel");
-            Assert.Contains($";{slot.ProgramId};", channel.Text);
+            Assert.Contains($";{slots[1].ProgramId};", channel.Text);
             Assert.Equal(appRunning, device.TopActivity == activity);
             Assert.IsType<TimeTablePage>(Screen.Pages.OfType<AppTabbedPage>().Single().CurrentPage);
         }
@@ -102,10 +104,8 @@ namespace ZenroTra.App.Tests
         public void ReminderListIsSortedDeletesOnConfirmationAndDropsThoseStartingSoon()
         {
             var files = NewFilesDir();
-            System.IO.File.WriteAllText(System.IO.Path.Combine(files, "notificationData"), string.Join("\n",
-                Line("Later", TimeSpan.FromHours(5)), Line("Soon", TimeSpan.FromMinutes(2)), Line("Earlier", TimeSpan.FromHours(2))) + "\n");
-            var device = LaunchToTabs(filesDir: files);
-            OpenTimetable();
+            WriteReminderFile(files, Line("Later", TimeSpan.FromHours(5)), Line("Soon", TimeSpan.FromMinutes(2)), Line("Earlier", TimeSpan.FromHours(2)));
+            var device = LaunchToPrograms(filesDir: files);
 
             Screen.Tap(Strings.Common_Setting);
             Screen.WaitForPage<SettingsPage>();
@@ -128,8 +128,8 @@ namespace ZenroTra.App.Tests
         public void StoredRemindersAreRegisteredAgainAfterBootAndTimeChange()
         {
             var files = NewFilesDir();
-            var device = LaunchToTabs(filesDir: files);
-            AddReminder(FutureSlots(OpenTimetable())[0]);
+            var device = LaunchToPrograms(filesDir: files);
+            AddReminder(FutureSlotsOnTheLiveTab()[0]);
             var due = device.Alarms.Single().DueMillis;
 
             // A reboot: the alarms are gone; the process starts for BOOT_COMPLETED alone.
@@ -154,7 +154,6 @@ namespace ZenroTra.App.Tests
         {
             var files = NewFilesDir();
             LaunchToTabs(filesDir: files);
-            OpenTimetable();
 
             var device = ColdProcess(files);
             device.OpenUrl("nhkwrjand://?view=clip");

@@ -7,11 +7,9 @@ using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenroTra.Core.Models;
 using ZenroTra.Core.Resources;
-using ZenroTra.Core.ViewModels.Settings;
 using ZenroTra.Forms.Effects;
 using ZenroTra.Forms.Views.Common;
 using ZenroTra.Forms.Views.Program;
-using ZenroTra.Forms.Views.Settings;
 
 namespace ZenroTra.Screens.Tests
 {
@@ -29,7 +27,7 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void ProgramRowsAreLaidOutForTheirLanguageAndThePlayerTitleKeepsToOneLine()
         {
-            ToProgramTab();
+            LaunchToPrograms();
             var english = TextViewOf(Row("Music Journey"));
             Assert.Equal(GravityFlags.Left, english.Gravity);
             Assert.Equal(TextDirection.Ltr, english.TextDirection);
@@ -38,14 +36,7 @@ namespace ZenroTra.Screens.Tests
             Assert.Equal(1, playerTitle.Lines);
             Assert.Equal("END", playerTitle.Ellipsize.ToString());
 
-            Screen.Tap(Strings.Common_Setting);
-            Screen.WaitForPage<SettingsPage>();
-            Screen.Tap(Strings.Languages);
-            var languages = (LanguageViewModel)Screen.WaitForPage<LanguagePage>().BindingContext;
-            Screen.TapItem(languages.LanguageList.Single(lang => lang.LangKey == "ar"));
-            Screen.Tap(Strings.Select);
-            Screen.WaitForPage<SettingsPage>();
-            Screen.Tap(Strings.Settings_Done);
+            ChangeLanguageInSettings("ar");
             Screen.WaitForPage<MainListPage>();
 
             var arabic = TextViewOf(Row("رحلة موسيقية"));
@@ -57,7 +48,7 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void CustomFontsFollowsOnlyTheLabelsLanguage()
         {
-            var device = ToProgramTab();
+            var device = LaunchToPrograms();
             var label = new Label { Text = "Label" };
             CustomFonts.SetOn(label, true);
             device.Invoke(() => ((StackLayout)((ContentPage)Screen.Front).Content).Children.Add(label));

@@ -3,10 +3,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenroTra.Core.Resources;
-using ZenroTra.Core.ViewModels.Settings;
 using ZenroTra.Forms.Views;
 using ZenroTra.Forms.Views.News;
-using ZenroTra.Forms.Views.Settings;
 using AWebView = Android.Webkit.WebView;
 
 namespace ZenroTra.Screens.Tests
@@ -32,7 +30,7 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void NewsShowsTheLanguagesPageAndKeepsOnlyItsOwnLinksInside()
         {
-            var device = ToProgramTab();
+            var device = LaunchToPrograms();
             var (page, view) = ToNews();
             var top = Server.BaseUrl + "/news/en/index.html";
             var article = Server.BaseUrl + "/news/en/article1.html";
@@ -64,7 +62,7 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void WithNoHistoryBackAndForwardStayAndTheBrowserButtonOpensThePageShown()
         {
-            var device = ToProgramTab();
+            var device = LaunchToPrograms();
             var (page, view) = ToNews();
 
             TapWebButton(page, "\u25C0");
@@ -79,17 +77,10 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void AnotherLanguageChosenInSettingsShowsItsNewsPage()
         {
-            ToProgramTab();
+            LaunchToPrograms();
             var (_, view) = ToNews();
 
-            Screen.Tap(Strings.Common_Setting);
-            Screen.WaitForPage<SettingsPage>();
-            Screen.Tap(Strings.Languages);
-            var languages = (LanguageViewModel)Screen.WaitForPage<LanguagePage>().BindingContext;
-            Screen.TapItem(languages.LanguageList.Single(lang => lang.LangKey == "ar"));
-            Screen.Tap(Strings.Select);
-            Screen.WaitForPage<SettingsPage>();
-            Screen.Tap(Strings.Settings_Done);
+            ChangeLanguageInSettings("ar");
 
             Screen.WaitForPage<WebPage>();
             Assert.True(Screen.WaitFor(() => view.Url == Server.BaseUrl + "/news/ar/index.html"));

@@ -20,7 +20,7 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void ProgramListShowsTheServersProgramsAndOpensDetailsAndSettings()
         {
-            var device = ToProgramTab();
+            var device = LaunchToPrograms();
             var programs = ((MainListViewModel)Screen.Front.BindingContext).ProgramList;
             Assert.True(Screen.WaitFor(() => programs.Count == 3));
 

@@ -1,11 +1,9 @@
-using Android.App;
 using Android.Widget;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ZenroTra.App.Tests;
 using ZenroTra.Core.Resources;
-using ZenroTra.Forms.Views.Program;
-using ZenroTra.Forms.Views.TopInformation;
+using ZenroTra.Forms.Views.Settings;
 
 namespace ZenroTra.Screens.Tests
 {
@@ -14,14 +12,15 @@ namespace ZenroTra.Screens.Tests
     /// </summary>
     public abstract class ScreensApp : TheApp
     {
-        /// <summary>A fresh install taken to the tabs, with the notices' popup closed.</summary>
-        protected static AndroidHost ToProgramTab(string language = "en")
+        /// <summary>Opens Settings over the tabs, chooses the language on its language page and taps Done.</summary>
+        protected static void ChangeLanguageInSettings(string language)
         {
-            var device = LaunchToTabs(language);
-            Screen.WaitForPage<TopPopupPage>();
-            Screen.Tap(Strings.OK);
-            Screen.WaitForPage<MainListPage>();
-            return device;
+            Screen.Tap(Strings.Common_Setting);
+            Screen.WaitForPage<SettingsPage>();
+            Screen.Tap(Strings.Languages);
+            ChooseLanguage(language);
+            Screen.WaitForPage<SettingsPage>();
+            Screen.Tap(Strings.Settings_Done);
         }
 
         /// <summary>The TextView the label is drawn with.</summary>

@@ -16,7 +16,7 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void EachRowDoesWhatItSaysAndDoneCloses()
         {
-            var device = ToProgramTab();
+            var device = LaunchToPrograms();
             Screen.Tap(Strings.Common_Setting);
             Screen.WaitForPage<SettingsPage>();
             // The manifest's android:versionName, through IAppVersionService.
@@ -47,7 +47,7 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void AcknowledgmentsOpenFromSettingsWithTheirText()
         {
-            ToProgramTab();
+            LaunchToPrograms();
             Screen.Tap(Strings.Common_Setting);
             Screen.WaitForPage<SettingsPage>();
 

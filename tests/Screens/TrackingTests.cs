@@ -18,14 +18,10 @@ namespace ZenroTra.Screens.Tests
             // An SDK not told that the user agreed keeps what is tracked in its queue.
             Config.PrivacyStatus = MobilePrivacyStatus.MobilePrivacyStatusUnknown;
             var before = Analytics.Hits.Count;
-            string[] Sent()
-            {
-                lock (Analytics.Hits)
-                    return Analytics.Hits.Skip(before).Select(hit => hit.Data["ev_page"].ToString()).ToArray();
-            }
+            string[] Sent() => Analytics.Hits.Skip(before).Select(hit => hit.Data["ev_page"].ToString()).ToArray();
             void Shows(string page) => Assert.True(Screen.WaitFor(() => Sent().LastOrDefault() == "zenrotra:" + page));
 
-            var device = ToProgramTab();
+            var device = LaunchToPrograms();
             Assert.Equal(MobilePrivacyStatus.MobilePrivacyStatusOptIn, Config.PrivacyStatus);
             var programs = ((MainListViewModel)Screen.Front.BindingContext).ProgramList;
             Assert.True(Screen.WaitFor(() => programs.Count == 3));
