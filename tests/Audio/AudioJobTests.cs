@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Android.App;
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
+using Com.Adobe.Primetime.VA.Plugins.Videoplayer;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -138,9 +140,12 @@ namespace ZenroTra.Audio.Tests
             Device.TapNotificationAction(MediaNotification, "Pause");
             Until(AudioState.Pause);
             Assert.Equal(new[] { "Play" }, Device.FindNotification(MediaNotification).ActionTitles);
+            // Paused, it can be swiped away.
+            Assert.False(Device.FindNotification(MediaNotification).Notification.Flags.HasFlag(NotificationFlags.OngoingEvent));
             Device.TapNotificationAction(MediaNotification, "Play");
             Until(AudioState.Play);
             Assert.Equal(new[] { "Pause" }, Device.FindNotification(MediaNotification).ActionTitles);
+            Assert.True(Device.FindNotification(MediaNotification).Notification.Flags.HasFlag(NotificationFlags.OngoingEvent));
 
             Device.SendBroadcast(new Intent("android.media.AUDIO_BECOMING_NOISY"));
             Until(AudioState.Pause);
@@ -172,6 +177,10 @@ namespace ZenroTra.Audio.Tests
                 || call.Class == "com/adobe/primetime/va/Heartbeat" && call.Method == "destroy").ToList();
             Assert.Equal(new[] { "trackVideoLoad", "trackPlay", "trackPause", "trackPlay", "destroy" }, heartbeat.Select(call => call.Method));
             Assert.Single(heartbeat.Where(call => call.Method.StartsWith("track")).Select(call => call.Instance).Distinct());
+            // The SDK reads the video info later: its playhead is the time played so far.
+            var playerDelegate = (VideoPlayerPluginDelegate)((JniVmObject)JniVM.Calls.Skip(mark).First(call =>
+                call.Class == "com/adobe/primetime/va/plugins/videoplayer/VideoPlayerPlugin" && call.Method == "<init>").Arguments[0]).Peer;
+            Assert.True(playerDelegate.VideoInfo.Playhead.DoubleValue() > 0);
         }
     }
 }

@@ -57,8 +57,8 @@ namespace ZenroTra.Droid.Audio
             //Set up the notification's behavior when it's clicked or swiped off.
             _builder = InitBuilderSetup(_media, mediaIsPlaying, _applicationContext, _style, _pendingIntent, GenerateActionCompat("intentActionPAUSE"));
 
-            //Add pause actions
-            UpdateActionButton(true);
+            //Add pause or play action
+            UpdateActionButton(mediaIsPlaying);
 
             ((Android.Support.V4.Media.App.NotificationCompat.MediaStyle)_builder.MStyle).SetShowActionsInCompactView(new int[] { 0 });
         }
@@ -92,6 +92,10 @@ namespace ZenroTra.Droid.Audio
                 ((Android.Support.V4.Media.App.NotificationCompat.MediaStyle)_builder.MStyle).SetShowActionsInCompactView(new int[] { 0 });
             }
 
+            // A builder kept from an earlier call takes this call's media and state too.
+            _builder.SetContentTitle(media?.Title ?? "title")
+                .SetContentText(media?.SubTitle ?? "text")
+                .SetOngoing(_mediaIsPlaying.Value);
             UpdateActionButton(_mediaIsPlaying.Value);
 
             // Build can throw and GetNotification then returns null; in that case the notification

@@ -1,6 +1,7 @@
 using Android.App;
 using Android.Content;
 using Android.Views;
+using ZenroTra.Droid.Audio;
 
 namespace ZenroTra.Droid.Receivers
 {
@@ -41,9 +42,9 @@ namespace ZenroTra.Droid.Receivers
                     return;
             }
 
-            // The action is sent as an implicit service intent, so the service must filter on
-            // these exact action strings.
-            var binding = new Intent(action);
+            // The action goes to MediaServise by an explicit intent: from Android 5.0 on a service
+            // intent that names no component throws.
+            var binding = new Intent(context, typeof(MediaServise)).SetAction(action);
             context.StartService(binding);
         }
     }

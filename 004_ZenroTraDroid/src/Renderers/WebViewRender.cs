@@ -25,7 +25,7 @@ namespace ZenroTra.Droid.Renderers
 
             // The check stops the tag from being appended again when this control is reused for a
             // new element.
-            if (!Control.Settings.UserAgentString.Contains(UserAgentAppName))
+            if (Control != null && !Control.Settings.UserAgentString.Contains(UserAgentAppName))
             {
                 Control.Settings.UserAgentString += $" {UserAgentAppName}/{version.GetVersionName()}";
             }

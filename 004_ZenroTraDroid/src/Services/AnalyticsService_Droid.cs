@@ -87,6 +87,8 @@ namespace ZenroTra.Droid.Services
             _heartbeat = null;
             _adobeHeartbeatPlugin?.Destroy();
             _adobeHeartbeatPlugin = null;
+            _adobeAnalyticsPlugin?.Destroy();
+            _adobeAnalyticsPlugin = null;
             _videoPlayerPlugin?.Destroy();
             _videoPlayerPlugin = null;
             ResetUuId();
@@ -203,9 +205,8 @@ namespace ZenroTra.Droid.Services
                 {
                     if (_videoInfo == null)
                     {
-                        // Built once and cached. Playhead is start time minus now, so it is zero
-                        // or negative: read 3 seconds after construction, it is -3. Live streams
-                        // report length -1.
+                        // Built once and cached. Playhead is the time played since construction:
+                        // read 3 seconds after it, it is 3. Live streams report length -1.
                         _videoInfo = new VideoInfo
                         {
                             Id = _id,
@@ -213,7 +214,7 @@ namespace ZenroTra.Droid.Services
                             PlayerName = $"{Player}{_uuId}{_sendId}",
                             StreamType = _isLive ? "live" : "vod",
                             Length = new Java.Lang.Double(_isLive ? -1d : _duration),
-                            Playhead = new Java.Lang.Double((_startDateTime - DateTimeOffset.Now).TotalSeconds),
+                            Playhead = new Java.Lang.Double((DateTimeOffset.Now - _startDateTime).TotalSeconds),
                         };
                     }
                     return _videoInfo;

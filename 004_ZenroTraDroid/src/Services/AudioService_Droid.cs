@@ -122,6 +122,8 @@ namespace ZenroTra.Droid.Services
         {
             SessionManager.OnNotificationActionFired -= HandleNotificationActions;
             PlayerDisposable?.Dispose();
+            applicationContext.UnbindService(_mediaPlayerServiceConnection);
+            _executorService.Shutdown();
 
             base.Dispose(disposing);
         }
@@ -304,8 +306,10 @@ namespace ZenroTra.Droid.Services
                 });
                 if (_executorService.IsShutdown == false)
                 {
-                    // Polls position and duration every 500 ms after a 1 ms delay; the previous
-                    // future is cancelled before this by OnPlayingHandler.
+                    // Polls position and duration every 500 ms after a 1 ms delay. The previous
+                    // future is cancelled here, as a second PLAY may have queued its start before
+                    // this one ran.
+                    this.CancelPlayingHandler();
                     _scheduledFuture = _executorService.ScheduleAtFixedRate(r, 1, 500, TimeUnit.Milliseconds);
                 }
             });
@@ -333,7 +337,7 @@ namespace ZenroTra.Droid.Services
                 repeat--;
             }
 
-            if (repeat == 0) { throw new TimeoutException("Could not connect to service"); }
+            if (_binder == null) { throw new TimeoutException("Could not connect to service"); }
         }
 
         private MediaServise GetMediaPlayerService()

@@ -47,7 +47,7 @@ namespace Android.App
             public bool BinderAsked;
             public IBinder Binder;
             public int? ForegroundId;
-            public bool Bound;
+            public readonly List<IServiceConnection> Connections = new List<IServiceConnection>();
         }
 
         private AndroidHost(Assembly appAssembly, string filesDir, TextWriter output)
@@ -489,7 +489,16 @@ namespace Android.App
 
         // ---- services ----
 
-        private AppPackage.Component ResolveService(Intent intent) => Package.Resolve(Package.Services, intent).FirstOrDefault();
+        private AppPackage.Component ResolveService(Intent intent)
+        {
+            // From Android 5.0 on (this device runs 9) a service intent must name its component or
+            // package: start and bind throw IllegalArgumentException otherwise.
+            if (!intent.IsExplicit && intent.Package == null)
+            {
+                throw new ArgumentException("Service Intent must be explicit: " + intent);
+            }
+            return Package.Resolve(Package.Services, intent).FirstOrDefault();
+        }
 
         private ServiceRecord GetOrCreateService(AppPackage.Component component)
         {
@@ -555,7 +564,7 @@ namespace Android.App
                     }
                     record = GetOrCreateService(component);
                 }
-                record.Bound = true;
+                record.Connections.Add(connection);
                 if (!record.BinderAsked)
                 {
                     record.BinderAsked = true;
@@ -569,9 +578,18 @@ namespace Android.App
             return true;
         }
 
+        /// <summary>Drops the connection; a service neither started nor bound any more is destroyed.</summary>
+        internal void UnbindService(IServiceConnection connection) => MainLooper.Post(() =>
+        {
+            foreach (var record in _services.Values.Where(r => r.Connections.Remove(connection)).ToList())
+            {
+                DestroyIfUnused(record);
+            }
+        });
+
         private void DestroyIfUnused(ServiceRecord record)
         {
-            if (record.Started || record.Bound)
+            if (record.Started || record.Connections.Count > 0)
             {
                 return;
             }

@@ -46,6 +46,8 @@ namespace Android.Content
 
         public virtual bool BindService(Intent service, IServiceConnection conn, Bind flags) => Host.BindService(service, conn, flags);
 
+        public virtual void UnbindService(IServiceConnection conn) => Host.UnbindService(conn);
+
         public virtual void SendBroadcast(Intent intent) => Host.Broadcast(intent);
 
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => Host.RegisterReceiver(this, receiver, filter);

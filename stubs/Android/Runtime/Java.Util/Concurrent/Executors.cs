@@ -1,6 +1,7 @@
 // Stand-in for Xamarin.Android's Java.Util.Concurrent executors: Executors.NewSingleThreadScheduledExecutor,
-// IScheduledExecutorService.ScheduleAtFixedRate, IScheduledFuture.Cancel and TimeUnit. One worker thread
-// runs the due tasks on the wall clock, each at a fixed rate; a task that throws is not run again.
+// IScheduledExecutorService.ScheduleAtFixedRate and Shutdown, IScheduledFuture.Cancel and TimeUnit. One worker
+// thread runs the due tasks on the wall clock, each at a fixed rate; a task that throws is not run again.
+// Shutdown drops the tasks, ends the thread and refuses new tasks.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -32,6 +33,7 @@ namespace Java.Util.Concurrent {
 	[Register ("java/util/concurrent/ScheduledExecutorService", "", "Java.Util.Concurrent.IScheduledExecutorServiceInvoker")]
 	public partial interface IScheduledExecutorService : IJavaObject, IDisposable {
 		bool IsShutdown { get; }
+		void Shutdown ();
 		IScheduledFuture ScheduleAtFixedRate (Java.Lang.IRunnable command, long initialDelay, long period, TimeUnit unit);
 	}
 
@@ -52,10 +54,21 @@ namespace Java.Util.Concurrent {
 		readonly Stopwatch clock = Stopwatch.StartNew ();
 		Thread worker;
 
-		public bool IsShutdown => false;
+		public bool IsShutdown { get; private set; }
+
+		public void Shutdown ()
+		{
+			lock (gate) {
+				IsShutdown = true;
+				tasks.Clear ();
+				Monitor.PulseAll (gate);
+			}
+		}
 
 		public IScheduledFuture ScheduleAtFixedRate (Java.Lang.IRunnable command, long initialDelay, long period, TimeUnit unit)
 		{
+			if (IsShutdown)
+				throw new InvalidOperationException ("RejectedExecutionException: the executor is shut down");
 			if (command == null || unit == null)
 				throw new ArgumentNullException (command == null ? nameof (command) : nameof (unit));
 			if (period <= 0)
@@ -85,6 +98,8 @@ namespace Java.Util.Concurrent {
 			while (true) {
 				ScheduledTask due;
 				lock (gate) {
+					if (IsShutdown)
+						return;
 					due = tasks.OrderBy (t => t.Next).FirstOrDefault ();
 					var wait = due == null ? Timeout.Infinite : due.Next - clock.ElapsedMilliseconds;
 					if (due == null || wait > 0) {
