@@ -24,5 +24,21 @@ namespace ZenroTra.Core.Tests
 
             Assert.Equal((expectedKey, expectedTitle), (supported.LangKey, supported.Title));
         }
+
+        [Theory]
+        [InlineData("{ \"en\": \"English (config)\", \"fr\": \"Français\" }", "fr", "fr")]
+        [InlineData("{ \"en\": \"English (config)\", \"fr\": \"Français\" }", "sw", "en")] // no longer listed: the device's
+        [InlineData("null", "fr", "en")] // no list loaded
+        public void StoredLanguageIsSetWhileTheConfigListsIt(string langs, string stored, string expectedKey)
+        {
+            var storage = new FakeStorage();
+            storage.SaveProperty("LanguageKey", stored);
+            TestSetup.Start("{ \"lang\": " + langs + " }", storage);
+            var language = AppContainer.Container.Resolve<ILanguageService>();
+
+            language.InitLanguage();
+
+            Assert.Equal(expectedKey, language.SettingLanguage.Value.LangKey);
+        }
     }
 }

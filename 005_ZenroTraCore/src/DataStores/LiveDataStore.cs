@@ -87,7 +87,15 @@ namespace ZenroTra.Core.DataStores
                                   .Take(1)
                                   .Subscribe(async _ =>
                                   {
-                                      await self.UpdateLiveListJson(true);
+                                      // A failed reload leaves the list as it is; the next update
+                                      // fetches again.
+                                      try
+                                      {
+                                          await self.UpdateLiveListJson(true);
+                                      }
+                                      catch (Exception)
+                                      {
+                                      }
                                   })
                                   .AddTo(self._timerDisposable);
 
@@ -100,9 +108,15 @@ namespace ZenroTra.Core.DataStores
                         Observable.Interval(TimeSpan.FromSeconds(5))
                                   .Where(_ => conRef.Resolve().ContentType == ContentType.Past)
                                   .Take(1)
-                                  .Subscribe(_ =>
+                                  .Subscribe(async _ =>
                                   {
-                                      self.UpdateLiveListJson(true).ConfigureAwait(false);
+                                      try
+                                      {
+                                          await self.UpdateLiveListJson(true);
+                                      }
+                                      catch (Exception)
+                                      {
+                                      }
                                   })
                                   .AddTo(self._timerDisposable);
                     }
@@ -227,6 +241,9 @@ namespace ZenroTra.Core.DataStores
                 }
                 catch (Exception)
                 {
+                    // Forgetting the key makes the next call fetch again, also when the language
+                    // has not changed since.
+                    oldLangKey = null;
                     throw;
                 }
             }

@@ -12,10 +12,10 @@ namespace ZenroTra.Core.Extensions
         /// </summary>
         public static string ToDescription(this HttpResponseMessage message)
         {
-            // Uses Content.ToString(), which gives the content object's text, not the response
-            // body.
-            var content = string.IsNullOrEmpty(message.Content.ToString()) ?
-                "(content is empty)" : message.Content.ToString();
+            // Reads the response body, waiting for it.
+            var body = message.Content.ReadAsStringAsync().Result;
+            var content = string.IsNullOrEmpty(body) ?
+                "(content is empty)" : body;
 
             return string.Format("<== ({0}:{1}) [{2}]",
                                  (int)message.StatusCode,
@@ -28,7 +28,7 @@ namespace ZenroTra.Core.Extensions
         /// </summary>
         public static string ToDescription(this HttpResponseHeaders headers)
         {
-            return headers.Select(h => string.Format("{0} = {1}", h.Key, h.Value))
+            return headers.Select(h => string.Format("{0} = {1}", h.Key, string.Join(", ", h.Value)))
                           .Aggregate((a, b) => string.Format("{0}, {1}", a, b));
         }
     }

@@ -84,12 +84,13 @@ namespace ZenroTra.Core.Models
                 // Order matters: Past and Now are ruled out first, so the day checks below only
                 // ever see shows that have not yet started.
                 if (startTime <= now && now < endTime) return ContentType.Now;
-                // Only the day of month is compared, not month or year, so a show exactly one
-                // month ahead on the same day number also counts as TodayFuture.
-                if (startTime.Day == now.Day) return ContentType.TodayFuture;
+                // The day is the show's own start day, not the widened one, so a show at 00:01
+                // tomorrow is Tomorrow. Only the day of month is compared, not month or year, so a
+                // show exactly one month ahead on the same day number also counts as TodayFuture.
+                if (StartDateTime.Day == now.Day) return ContentType.TodayFuture;
                 // Using now.AddDays(1).Day carries over month ends: on the 31st, a show on the 1st
                 // counts as Tomorrow.
-                if (startTime.Day == now.AddDays(1).Day) return ContentType.Tomorrow;
+                if (StartDateTime.Day == now.AddDays(1).Day) return ContentType.Tomorrow;
                 return ContentType.Future;
             }
         }

@@ -82,10 +82,7 @@ namespace ZenroTra.Core.Models
                 Thumbnails = ToProgramThumnails(_programListData.Thumbnails);
 
                 // A title with no subtitle, or only spaces in it, is shown in bold.
-                if (SubTitle == null || SubTitle.Replace(" ", "") == "")
-                {
-                    IsTitleBold = true;
-                }
+                IsTitleBold = SubTitle == null || SubTitle.Replace(" ", "") == "";
 
                 // 放送日をMilliセカンドから日付文字列に変換する
                 long m;

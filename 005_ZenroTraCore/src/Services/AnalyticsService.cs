@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Taldavex.Xamarin.Plugins.AdobeAnalytics.Abstractions;
 using ZenroTra.Core.Resources;
 using Xamarin.Forms.Xaml;
@@ -146,8 +147,8 @@ namespace ZenroTra.Core.Services
 				//現在時刻とともに東京時刻は？と聞かれる。
 				var time = TimeZoneInfo.ConvertTime(DateTimeOffset.Now, this.GetTimeZoneJPN());
 				// Tokyo time and weekday joined by "|", for example "9:5 PM|Friday"; minutes are
-				// not zero-padded.
-				return $"{time.ToString("h:m tt")}|{time.DayOfWeek.Name()}";
+				// not zero-padded, and AM/PM is English whatever the device's culture.
+				return $"{time.ToString("h:m tt", CultureInfo.InvariantCulture)}|{time.DayOfWeek.Name()}";
 			}
 			catch (Exception ex)
 			{

@@ -109,10 +109,10 @@ namespace ZenroTra.Core.Services
         {
             var selectedLangKey = _storage.LoadProperty<string>("LanguageKey");
 
-            if (!string.IsNullOrEmpty(selectedLangKey))
+            // A stored key that is not in the config list (or before the config is loaded) falls
+            // back to the device language.
+            if (!string.IsNullOrEmpty(selectedLangKey) && Langs.ContainsKey(selectedLangKey))
             {
-                // A stored key that is not in the config list gives a SupportLanguage built from
-                // the default pair, not a fall back to the device language.
                 var setting = new SupportLanguage(Langs.FirstOrDefault(v => v.Key == selectedLangKey));
                 return setting;
             }
@@ -126,14 +126,15 @@ namespace ZenroTra.Core.Services
             CultureInfo device = _localize.GetCurrent();
 
             // Matches only the two-letter ISO code, so regional cultures share one entry; when the
-            // device is unknown or not listed, English is used.
+            // device is unknown or not listed, English is used, titled "English" when the config
+            // does not list it.
             if (device != null && Langs.Any(lang => lang.Key == device.TwoLetterISOLanguageName))
             {
                 return new SupportLanguage(Langs.FirstOrDefault(v => v.Key == device.TwoLetterISOLanguageName));
             }
             else
             {
-                return new SupportLanguage(Langs.FirstOrDefault(v => v.Key == "en"));
+                return new SupportLanguage(new KeyValuePair<string, string>("en", Langs.TryGetValue("en", out var english) ? english : "English"));
             }
         }
 

@@ -91,7 +91,7 @@ namespace ZenroTra.Core.Services
 					{
 						// A failed schedule refresh only alerts the user; playback and the
 						// metadata just set stay as they are.
-						await Navigation.DisplayAlertAsync(
+						await self.Navigation.DisplayAlertAsync(
 							Strings.Network_Error_Title,
 							Strings.Network_Error_Message_Unload,
 							Strings.OK

@@ -95,9 +95,9 @@ namespace ZenroTra.Core.Util
         {
             try
             {
-                // The status code is not checked, so an error page body reaches the JSON
-                // deserializer and may yield null or throw there.
-                return await (await HttpClient.GetAsync(url)).Content.ReadAsStringAsync();
+                // An error status throws HttpRequestException, so an error page body never reaches
+                // the JSON deserializer.
+                return await (await HttpClient.GetAsync(url)).EnsureSuccessStatusCode().Content.ReadAsStringAsync();
             }
             catch (HttpRequestException)
             {
