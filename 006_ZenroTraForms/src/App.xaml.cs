@@ -152,6 +152,8 @@ namespace ZenroTra.Forms
 #if DEBUG
                         Debug.WriteLine($"error: {e}");
 #endif
+                        Device.BeginInvokeOnMainThread(async () =>
+                            await AppContainer.Container.Resolve<INavigationService>().DisplayAlertAsync(Strings.Network_Error_Title, Strings.Network_Error_Message_Connection, Strings.OK));
                     }
                 });
         }
@@ -165,7 +167,8 @@ namespace ZenroTra.Forms
                 Func<string[], bool> isPair = (x) => x.Length == 2;
                 Func<string[], string> keySelector = (x) => x[0];
                 Func<string[], string> valueSelector = (x) => x[1];
-                var queryDict = param.Split('&').Select(splitPair).Where(isPair).ToDictionary(keySelector, valueSelector);
+                // A repeated name keeps its first value.
+                var queryDict = param.Split('&').Select(splitPair).Where(isPair).GroupBy(keySelector).Select(g => g.First()).ToDictionary(keySelector, valueSelector);
 
                 if (queryDict.TryGetValue("view", out string value) && value == "clip") {
                     targetView = "clip";

@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
 using Android.Content;
+using Autofac;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using ZenroTra.Core.ApplicationObjects;
 using ZenroTra.Core.Models;
 using ZenroTra.Core.Resources;
 using ZenroTra.Core.Services;
@@ -19,12 +21,13 @@ namespace ZenroTra.App.Tests
     /// </summary>
     public class ReminderRuleTests : ReminderApp
     {
-        public enum Entry { AlarmInFront, NotificationAppRunning, NotificationAppClosed }
+        public enum Entry { AlarmInFront, NotificationAppRunning, NotificationAppClosed, TabNavigation }
 
         [Theory]
         [InlineData(Entry.AlarmInFront)]
         [InlineData(Entry.NotificationAppRunning)]
         [InlineData(Entry.NotificationAppClosed)]
+        [InlineData(Entry.TabNavigation)]
         public void ProgrammeAlreadyOverGivesThePassLiveErrorAndStops(Entry entry)
         {
             var device = LaunchToPrograms();
@@ -37,8 +40,15 @@ namespace ZenroTra.App.Tests
 
             if (entry == Entry.NotificationAppRunning) device.PressHome();
             if (entry == Entry.NotificationAppClosed) device.PressBack();
-            device.Invoke(() => new AlarmService_Droid().AddNotificationAlarm(over));
-            if (entry != Entry.AlarmInFront)
+            if (entry == Entry.TabNavigation)
+            {
+                device.Invoke(() => AppContainer.Container.Resolve<INavigationService>().NavigateTabTo(TabType.Live, over));
+            }
+            else
+            {
+                device.Invoke(() => new AlarmService_Droid().AddNotificationAlarm(over));
+            }
+            if (entry == Entry.NotificationAppRunning || entry == Entry.NotificationAppClosed)
             {
                 Assert.True(Screen.WaitFor(() => device.Notifications.Any(n => n.ChannelId == "default")));
                 device.TapNotification(device.Notifications.Single(n => n.ChannelId == "default").Id);

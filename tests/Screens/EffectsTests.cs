@@ -7,6 +7,7 @@ using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZenroTra.Core.Models;
 using ZenroTra.Core.Resources;
+using ZenroTra.Core.ViewModels.Program;
 using ZenroTra.Forms.Effects;
 using ZenroTra.Forms.Views.Common;
 using ZenroTra.Forms.Views.Program;
@@ -27,10 +28,15 @@ namespace ZenroTra.Screens.Tests
         [Fact]
         public void ProgramRowsAreLaidOutForTheirLanguageAndThePlayerTitleKeepsToOneLine()
         {
-            LaunchToPrograms();
+            var device = LaunchToPrograms();
             var english = TextViewOf(Row("Music Journey"));
             Assert.Equal(GravityFlags.Left, english.Gravity);
             Assert.Equal(TextDirection.Ltr, english.TextDirection);
+            // A details page's further pictures: a caption built after the language is set takes it too.
+            var music = ((MainListViewModel)Screen.Front.BindingContext).ProgramList[0];
+            var caption = device.Invoke(() => new ThumnailsLayout { SupportLanguage = music.SupportLanguage, Thumbnails = music.Thumbnails }
+                .Descendants().OfType<Label>().Single());
+            Assert.Equal(("Guests", "en"), (caption.Text, CustomFonts.GetSupportLanguage(caption)?.LangKey));
             var playerTitle = TextViewOf(Screen.Elements.OfType<PlayerView>().Single()
                 .Descendants().OfType<Label>().Single(label => label.FontAttributes == FontAttributes.Bold));
             Assert.Equal(1, playerTitle.Lines);

@@ -69,8 +69,9 @@ namespace ZenroTra.Forms.Services
             }
 
             // The TabType value is used directly as the child index, so enum order must match the
-            // tab order.
+            // tab order. A parameter goes to that tab's view model, as NextPage hands it on.
             var page = tabbedPage.Children[(int) tab];
+            if (param != null) (page.BindingContext as IBaseViewModel)?.NavigateTo(param);
             tabbedPage.CurrentPage = page;
         }
 

@@ -54,7 +54,7 @@ namespace ZenroTra.Forms.Views.Program
             }
 
             // Only labels sitting directly inside the child StackLayouts get the language; deeper
-            // nesting would be missed.
+            // nesting would be missed. Labels built later take it in InitLayout.
             if (propertyName == SupportLanguageProperty.PropertyName)
             {
                 foreach (var layout in Children)
@@ -111,6 +111,7 @@ namespace ZenroTra.Forms.Views.Program
                             Text = thumnail.Caption
                         };
                         CustomFonts.SetOn(label, true);
+                        CustomFonts.SetSupportLanguage(label, SupportLanguage);
                         stackLayout.Children.Add(label);
                     }
 
