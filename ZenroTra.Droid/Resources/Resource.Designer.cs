@@ -1,5 +1,5 @@
 // Resource ids as Debian's aapt (1:10.0.0+r36-10) assigns them, read from the R.java it wrote with,
-// run in 004_ZenroTraDroid (the layouts copied under lower-case names, as Xamarin.Android does):
+// run in ZenroTra.Droid (the layouts copied under lower-case names, as Xamarin.Android does):
 //   rm -rf /tmp/zenrotra-res /tmp/aapt-out && mkdir -p /tmp/zenrotra-res /tmp/aapt-out && cp -r Resources/drawable Resources/layout Resources/values /tmp/zenrotra-res/ && for f in /tmp/zenrotra-res/layout/*.xml; do mv "$f" "$(dirname $f)/$(basename $f | tr A-Z a-z)"; done && aapt package -f -M Properties/AndroidManifest.xml -S /tmp/zenrotra-res -I /usr/share/android-framework-res/framework-res.apk -J /tmp/aapt-out
 #pragma warning disable 1591
 
