@@ -155,11 +155,11 @@ namespace Com.Google.Android.Exoplayer2.Audio
         /// <summary>
         /// This carries the new capabilities for the managed event raised by IListenerImplementor.
         /// </summary>
-        public class EventArgs : global::System.EventArgs
+        public class AudioCapabilitiesChangedEventArgs : global::System.EventArgs
         {
             global::Com.Google.Android.Exoplayer2.Audio.AudioCapabilities p0;
 
-            public EventArgs (global::Com.Google.Android.Exoplayer2.Audio.AudioCapabilities p0)
+            public AudioCapabilitiesChangedEventArgs (global::Com.Google.Android.Exoplayer2.Audio.AudioCapabilities p0)
             {
                 this.p0 = p0;
             }
@@ -191,7 +191,7 @@ namespace Com.Google.Android.Exoplayer2.Audio
                 this.sender = sender;
             }
 
-            public global::System.EventHandler<global::Com.Google.Android.Exoplayer2.Audio.AudioCapabilitiesReceiver.EventArgs> Handler;
+            public global::System.EventHandler<global::Com.Google.Android.Exoplayer2.Audio.AudioCapabilitiesReceiver.AudioCapabilitiesChangedEventArgs> Handler;
 
             public void OnAudioCapabilitiesChanged (global::Com.Google.Android.Exoplayer2.Audio.AudioCapabilities p0)
             {
@@ -199,7 +199,7 @@ namespace Com.Google.Android.Exoplayer2.Audio
                 // the call, the call does not throw.
                 var __h = Handler;
                 if (__h != null)
-                    __h (sender, new global::Com.Google.Android.Exoplayer2.Audio.AudioCapabilitiesReceiver.EventArgs (p0));
+                    __h (sender, new global::Com.Google.Android.Exoplayer2.Audio.AudioCapabilitiesReceiver.AudioCapabilitiesChangedEventArgs (p0));
             }
 
             /// <summary>
