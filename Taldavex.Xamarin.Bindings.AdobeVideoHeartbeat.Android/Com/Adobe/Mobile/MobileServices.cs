@@ -45,9 +45,9 @@ namespace Com.Adobe.Mobile {
         // A managed subclass needs its own Java peer type, so the instance is created from
         // GetType() rather than from the bound class; otherwise the Java object would lack the
         // subclass's overrides.
-        if ((object) GetType () != typeof (MobileServices)) {
+        if (GetType () != typeof (MobileServices)) {
           SetHandle (
-              global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V", new JValue[0]),
+              global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "()V"),
               JniHandleOwnership.TransferLocalRef);
           // FinishCreateInstance runs the Java constructor only after SetHandle has tied the new
           // object to this wrapper, so callbacks made during construction reach this instance.
