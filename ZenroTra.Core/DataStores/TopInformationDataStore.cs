@@ -37,7 +37,7 @@ namespace ZenroTra.Core.DataStores
             try
             {
                 Notices.Clear();
-                var displayLastedId = Storage.LoadProperty<double>("lastetNoticeKey");
+                var displayLastedId = Storage.LoadProperty<double>(Constants.LastetNoticeKey);
                 var notices = JsonDataStore.NoticeModel.Notices
                                            .Where(x => x.IdCastDouble > displayLastedId)
                                            .OrderByDescending(x => x.IdCastDouble);
@@ -84,7 +84,7 @@ namespace ZenroTra.Core.DataStores
             var notice = Notices.FirstOrDefault();
             if (notice != null)
             {
-                Storage.SaveProperty("lastetNoticeKey", notice.Id);
+                Storage.SaveProperty(Constants.LastetNoticeKey, notice.Id);
             }
         }
 

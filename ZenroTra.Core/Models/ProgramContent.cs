@@ -104,7 +104,7 @@ namespace ZenroTra.Core.Models
                 var description = _programListData.Description.Replace("<br />", Environment.NewLine);
                 // Line breaks become newlines first, so they survive the tag stripping; a null
                 // Description throws.
-                Description = Regex.Replace(description, "<.*?>", string.Empty);
+                Description = Regex.Replace(description, Constants.TagPatternString, string.Empty);
             }
         }
 

@@ -84,7 +84,7 @@ namespace ZenroTra.Core.Services
 			dict.Add("ev_time_yohbi", this.GetTimeYohbi());
 			// Policy version is the stored agreement date, or empty when storage or the value is
 			// missing.
-			dict.Add("ev_policy_ver", Storage?.LoadProperty<string>("agreementUpdateDatePropertyKey") ?? "");
+			dict.Add("ev_policy_ver", Storage?.LoadProperty<string>(Constants.AgreementUpdateDatePropertyKey) ?? "");
 			dict.Add("ev_is_login", "0");
 			dict.Add("pr_layer1", Constants.AppNameForTracker);
 			dict.Add("pr_layer2", $"{Constants.AppNameForTracker}:{page.Name().ToLower()}");
@@ -129,7 +129,7 @@ namespace ZenroTra.Core.Services
 
 			dict.Add("ev_stream_log_id", $"{player.Name(this.Platform.Os)};{uuid};{lang.SourceId()}");
 			dict.Add("ev_time_yohbi", this.GetTimeYohbi());
-			dict.Add("ev_policy_ver", this.Storage?.LoadProperty<string>("agreementUpdateDatePropertyKey") ?? "");
+			dict.Add("ev_policy_ver", this.Storage?.LoadProperty<string>(Constants.AgreementUpdateDatePropertyKey) ?? "");
 			dict.Add("ev_is_login", "0");
 			// This key carries a trailing "1", unlike the page payload's "pr_video_log_ver".
 			dict.Add("pr_video_log_ver1", _trackingVersion);

@@ -50,12 +50,12 @@ namespace ZenroTra.Core.Services
             SettingLanguage.Zip(SettingLanguage.Skip(1), (x, y) => new {OldValue = x, NewValue = y})
                 .Where(s => s.OldValue?.LangKey != s.NewValue?.LangKey)
                 .Where(s => !string.IsNullOrEmpty(s.NewValue?.LangKey))
-                .Where(s => (_storage.LoadProperty<string>("LanguageKey") != s.NewValue?.LangKey))
+                .Where(s => (_storage.LoadProperty<string>(Constants.LanguageKey) != s.NewValue?.LangKey))
                 .Select(s => s.NewValue.LangKey)
                 .Subscribe((key) =>
                 {
-                    _storage.SaveProperty("languageSelectClickedPropertyKey", true);
-                    _storage.SaveProperty("LanguageKey", key);
+                    _storage.SaveProperty(Constants.LanguageSelectClickedPropertyKey, true);
+                    _storage.SaveProperty(Constants.LanguageKey, key);
                     // InitLanguage sets SettingLanguage.Value again to the same key; the filters
                     // above then drop that pair because the keys match.
                     InitLanguage();
@@ -107,7 +107,7 @@ namespace ZenroTra.Core.Services
         /// </summary>
         public SupportLanguage GetSettingLanguage()
         {
-            var selectedLangKey = _storage.LoadProperty<string>("LanguageKey");
+            var selectedLangKey = _storage.LoadProperty<string>(Constants.LanguageKey);
 
             // A stored key that is not in the config list (or before the config is loaded) falls
             // back to the device language.

@@ -18,7 +18,7 @@ namespace ZenroTra.Core.Services
             {
                 // The ?. chain makes a missing config, Api section or template all end up as a
                 // null url.
-                var url = JsonDataStore.ConfigModel?.Api?.Program?.Replace("{lang}", langKey);
+                var url = JsonDataStore.ConfigModel?.Api?.Program?.Replace(Constants.LangReplaceString, langKey);
                 if (url == null)
                 {
                     throw new ArgumentNullException(string.Format("{0}:{1} Url:JsonDataStore.ConfigModel.Api.Program ",
@@ -37,7 +37,7 @@ namespace ZenroTra.Core.Services
         {
             try
             {
-                var url = JsonDataStore.ConfigModel?.Api?.EPG?.Replace("{lang}", langKey);
+                var url = JsonDataStore.ConfigModel?.Api?.EPG?.Replace(Constants.LangReplaceString, langKey);
                 if (url == null)
                 {
                     throw new ArgumentNullException(string.Format("{0}:{1} Url:JsonDataStore.ConfigModel.Api.EPG ", "UpdateLiveListJson", langKey));
@@ -57,7 +57,7 @@ namespace ZenroTra.Core.Services
             {
                 // Lang set comes from the Url section of the config, not the Api section used by
                 // the other lists.
-                var url = JsonDataStore.ConfigModel?.Url?.LangSet?.Replace("{lang}", langKey);
+                var url = JsonDataStore.ConfigModel?.Url?.LangSet?.Replace(Constants.LangReplaceString, langKey);
                 if (url == null)
                 {
                     throw new ArgumentNullException(string.Format("{0}:{1} Url:JsonDataStore.ConfigModel.Url.LangSet ", "UpdateLangListJson", langKey));
@@ -76,7 +76,7 @@ namespace ZenroTra.Core.Services
         {
             try
             {
-                var url = JsonDataStore.ConfigModel?.Api?.News?.Replace("{lang}", langKey);
+                var url = JsonDataStore.ConfigModel?.Api?.News?.Replace(Constants.LangReplaceString, langKey);
                 if (url == null)
                 {
                     throw new ArgumentNullException(string.Format("{0}:{1} Url:JsonDataStore.ConfigModel.Url.LangSet ", "UpdateNewsJson", langKey));

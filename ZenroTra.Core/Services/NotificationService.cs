@@ -59,7 +59,7 @@ namespace ZenroTra.Core.Services
         {
             try
             {
-                await Storage.SaveFile("notificationData", text);
+                await Storage.SaveFile(Constants.NotificationDataFileName, text);
             }
             catch(Exception)
             {
@@ -94,7 +94,7 @@ namespace ZenroTra.Core.Services
 
         public async System.Threading.Tasks.Task LoadNotification()
         {
-            var json = await Storage.LoadFile("notificationData");
+            var json = await Storage.LoadFile(Constants.NotificationDataFileName);
             // A missing or empty file leaves the store as it was.
             if (string.IsNullOrEmpty(json))
             {

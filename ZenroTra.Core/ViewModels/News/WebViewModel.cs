@@ -142,7 +142,7 @@ namespace ZenroTra.Core.ViewModels.News
 
                     // The clip URL is built by putting the news audio path into the configured
                     // stream template.
-                    var url = JsonDataStore.ConfigModel.Stream.News.Replace("{path}", data.Audio);
+                    var url = JsonDataStore.ConfigModel.Stream.News.Replace(Constants.PathReplaceString, data.Audio);
                     var television = $"{lang.ToTracking().SourceId()};{data.ProgramId};RADIO JAPAN News;NotSpecified;{lang.LangKey}";
                     await Audio.Play(url, television);
                 });
@@ -177,7 +177,7 @@ namespace ZenroTra.Core.ViewModels.News
             var lang = Language?.SettingLanguage?.Value?.LangKey;
             if (!string.IsNullOrEmpty(lang) && !string.IsNullOrEmpty(url))
             {
-                return url.Replace("{lang}", lang);
+                return url.Replace(Constants.LangReplaceString, lang);
             }
             return "";
         }
