@@ -73,11 +73,11 @@ namespace ZenroTra.Core.DataStores
 
                     // Earliest program today that has not ended; if the Today group is missing,
                     // FirstOrDefault returns null and the Where call throws.
-                    var completeBroadcast = contents
+                    var earliestRemaining = contents
                         .FirstOrDefault(dayCon => dayCon?.Header == Strings.Live_Today).Where(con => con.ContentType != ContentType.Past)
                         .OrderBy(con => con.StartDateTime).FirstOrDefault();
 
-                    if (completeBroadcast == null)
+                    if (earliestRemaining == null)
                     {
                         // Nothing left today: check once a minute and force one reload when the
                         // calendar day changes, e.g. 23:59 to 00:00.
@@ -104,7 +104,7 @@ namespace ZenroTra.Core.DataStores
                     {
                         // Polls every 5 seconds and forces one reload when the earliest remaining
                         // program turns Past.
-                        var conRef = new WeakReference<LiveContentsViewCellModel>(completeBroadcast);
+                        var conRef = new WeakReference<LiveContentsViewCellModel>(earliestRemaining);
                         Observable.Interval(TimeSpan.FromSeconds(5))
                                   .Where(_ => conRef.Resolve().ContentType == ContentType.Past)
                                   .Take(1)
@@ -129,8 +129,8 @@ namespace ZenroTra.Core.DataStores
                         {
                             try
                             {
-                                var header = contents.FirstOrDefault(dayCon => dayCon?.Header == Strings.Live_Today);
-                                var playingContent = header.OrderBy(con => con.StartDateTime).FirstOrDefault();
+                                var today = contents.FirstOrDefault(dayCon => dayCon?.Header == Strings.Live_Today);
+                                var playingContent = today.OrderBy(con => con.StartDateTime).FirstOrDefault();
 
                                 if (string.IsNullOrWhiteSpace(playingContent?.Url)) return;
 
@@ -148,7 +148,7 @@ namespace ZenroTra.Core.DataStores
                                 // follow the handover to the next program.
                                 if (playingContent.IsNow.Value)
                                 {
-                                    var nextContent = header.OrderBy(con => con.StartDateTime).Skip(1).FirstOrDefault();
+                                    var nextContent = today.OrderBy(con => con.StartDateTime).Skip(1).FirstOrDefault();
 
                                     if (string.IsNullOrWhiteSpace(nextContent?.Url)) return;
 

@@ -59,10 +59,10 @@ namespace ZenroTra.Core.DataStores
         {
             // Rebuilds the list from scratch, so calling it twice does not duplicate entries.
             Notifications.ClearOnScheduler();
-            var piiiiiiii = value.Split(newline);
+            var lines = value.Split(newline);
             var nowTime = DateTimeOffset.Now.LocalDateTime;
 
-            foreach (var data in piiiiiiii)
+            foreach (var data in lines)
             {
                 var notification = DeserializeData(data);
 

@@ -107,8 +107,8 @@ namespace ZenroTra.Core.Models
         {
             // Feed keys are strings; keys that are not numbers are skipped rather than throwing,
             // and with no match the default pair gives a null Url.
-            int num;
-            return int.TryParse(d.Key, out num) && num == OutChannel;
+            int channel;
+            return int.TryParse(d.Key, out channel) && channel == OutChannel;
         }).Value;
 
         /// <summary>

@@ -85,12 +85,12 @@ namespace ZenroTra.Core.Models
                 IsTitleBold = SubTitle == null || SubTitle.Replace(" ", "") == "";
 
                 // 放送日をMilliセカンドから日付文字列に変換する
-                long m;
+                long onairMillis;
                 // OnairDate is milliseconds from BaseDateTime as text; when it does not parse,
                 // Date keeps its earlier value.
-                if (long.TryParse(_programListData.OnairDate, out m))
+                if (long.TryParse(_programListData.OnairDate, out onairMillis))
                 {
-                    var baseDateTime = Constants.BaseDateTime.AddMilliseconds(m);
+                    var baseDateTime = Constants.BaseDateTime.AddMilliseconds(onairMillis);
                     var date = baseDateTime.ToLocalTime();
                     // Thai dates use the Buddhist era, which is 543 years ahead, so 2015 is shown
                     // as 2558.

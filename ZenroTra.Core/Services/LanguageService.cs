@@ -180,12 +180,12 @@ namespace ZenroTra.Core.Services
             // LanguageList is built anew on each access, so the fallback lookup sorts a second
             // time.
             var supportLang = LanguageList
-                .FirstOrDefault(suppoLang => suppoLang.LangKey == langKey);
+                .FirstOrDefault(lang => lang.LangKey == langKey);
 
             if (supportLang == null)
             {
                 // Returns null when neither the key nor "en" is in the config list.
-                supportLang = LanguageList.FirstOrDefault(suppoLang => suppoLang.LangKey == "en");
+                supportLang = LanguageList.FirstOrDefault(lang => lang.LangKey == "en");
             }
 
             return supportLang;

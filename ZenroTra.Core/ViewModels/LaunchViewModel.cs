@@ -102,11 +102,11 @@ namespace ZenroTra.Core.ViewModels
                             }
                             else
                             {
-                                var resources = AppContainer.Container.Resolve<ILanguageService>();
-                                resources.InitLanguage(null);
+                                var language = AppContainer.Container.Resolve<ILanguageService>();
+                                language.InitLanguage(null);
                                 // Language data must be loaded before notifications and the tab
                                 // page that uses them.
-                                await resources.UpdateListJson(null);
+                                await language.UpdateListJson(null);
                                 
                                 await Notification.LoadNotification();
                                 Navigation.NavigateRootTo("Common.AppTabbed", (param as LaunchViewModelParam)?.NotificationData);

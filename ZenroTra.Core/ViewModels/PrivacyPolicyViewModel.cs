@@ -70,7 +70,7 @@ namespace ZenroTra.Core.ViewModels
                 .Subscribe(navigationService.OpenUri);
 
             ContinueCommand
-                .Subscribe(async a =>
+                .Subscribe(async _ =>
                     {
                         // Stores the published agreement value so ConfirmAgreement returns false
                         // on later launches until the config publishes a newer one.
@@ -97,9 +97,9 @@ namespace ZenroTra.Core.ViewModels
                                 await networkService.UpdateLangListJson(langKey);
                                 await networkService.UpdateProgramListJson(langKey);
                                 await networkService.UpdateLiveListJson(langKey);
-                                var resources = AppContainer.Container.Resolve<ILanguageService>();
-                                resources.InitLanguage(null);
-                                await resources.UpdateListJson(null);
+                                var language = AppContainer.Container.Resolve<ILanguageService>();
+                                language.InitLanguage(null);
+                                await language.UpdateListJson(null);
                                 
                                 await Notification.LoadNotification();
                                 // The notification captured in NavigateTo is forwarded so the tab

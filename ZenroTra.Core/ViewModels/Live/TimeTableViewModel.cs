@@ -66,9 +66,9 @@ namespace ZenroTra.Core.ViewModels.Live
                 // play as one stream.
                 foreach (var item in todayList)
                 {
-                    var li = clickedContentsList.LastOrDefault();
-                    if (item.StartDateTime == li?.EndDateTime &&
-                        item.Url == li?.Url)
+                    var last = clickedContentsList.LastOrDefault();
+                    if (item.StartDateTime == last?.EndDateTime &&
+                        item.Url == last?.Url)
                     {
                         clickedContentsList.Add(item);
                     }
@@ -150,8 +150,8 @@ namespace ZenroTra.Core.ViewModels.Live
             Audio.EndDateTime = data.EndDateTime;
             // Falls back to English when the reminder's language is not supported.
             Audio.Language.Value = Language.SupportOrDefaultEnglish(data.LangKey);
-            var television = $"{data.SupportLanguage.ToTracking().SourceId()};{data.ProgramId};RADIO JAPAN On Demand;NotSpecified;{data.SupportLanguage.LangKey}";
-            await Audio.Play(data.Url, television);
+            var contentId = $"{data.SupportLanguage.ToTracking().SourceId()};{data.ProgramId};RADIO JAPAN On Demand;NotSpecified;{data.SupportLanguage.LangKey}";
+            await Audio.Play(data.Url, contentId);
         }
     }
 }

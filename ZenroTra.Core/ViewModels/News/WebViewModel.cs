@@ -143,8 +143,8 @@ namespace ZenroTra.Core.ViewModels.News
                     // The clip URL is built by putting the news audio path into the configured
                     // stream template.
                     var url = JsonDataStore.ConfigModel.Stream.News.Replace(Constants.PathReplaceString, data.Audio);
-                    var television = $"{lang.ToTracking().SourceId()};{data.ProgramId};RADIO JAPAN News;NotSpecified;{lang.LangKey}";
-                    await Audio.Play(url, television);
+                    var contentId = $"{lang.ToTracking().SourceId()};{data.ProgramId};RADIO JAPAN News;NotSpecified;{lang.LangKey}";
+                    await Audio.Play(url, contentId);
                 });
 
 

@@ -43,8 +43,8 @@ namespace ZenroTra.Core.ViewModels.Program
                        .ObserveOnUIDispatcher()
                        .Subscribe(async con =>
                        {
-                           var television = $"{con.SupportLanguage.ToTracking().SourceId()};{con.ProgramId};RADIO JAPAN On Demand;NotSpecified;{con.SupportLanguage.LangKey}";
-                           await Audio.Play(con.Url, television);
+                           var contentId = $"{con.SupportLanguage.ToTracking().SourceId()};{con.ProgramId};RADIO JAPAN On Demand;NotSpecified;{con.SupportLanguage.LangKey}";
+                           await Audio.Play(con.Url, contentId);
                        })
                        .AddTo(_disposable);
 
