@@ -47,7 +47,6 @@ namespace ZenroTra.Core.DataStores
             // schedules leaves the list empty rather than stale.
             LiveProperty
                 .Do(_ => { Contents.ClearOnScheduler(); })
-                .Do(_ => { })
                 .Select(live => live?.Data?.Schedules)
                 .Where(schedules => schedules != null)
                 .Subscribe(schedules =>

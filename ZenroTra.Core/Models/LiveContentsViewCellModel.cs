@@ -58,9 +58,6 @@ namespace ZenroTra.Core.Models
             // DI解決
             Audio = AppContainer.Container.Resolve<IAudioService>();
 
-            // This weak reference is created and then not used below.
-            var weakReference = new WeakReference<LiveContentsViewCellModel>(this);
-
             // IsNow is set once at construction and does not update by itself as the clock passes
             // the start or end time.
             IsNow.Value = ContentType == ContentType.Now;

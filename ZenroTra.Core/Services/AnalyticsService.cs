@@ -62,7 +62,7 @@ namespace ZenroTra.Core.Services
 			{
 				AdobeMobile.TrackState(Constants.AppNameForTracker, data);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				//アナリティクス送信失敗はクラッシュ事故などもあるので、送らなくてOk
 			}
@@ -113,7 +113,7 @@ namespace ZenroTra.Core.Services
 			{
 				AdobeMobile.TrackAction(action.Name(), data);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				//アナリティクス送信失敗はクラッシュ事故などもあるので、送らなくてOk
 			}
@@ -150,7 +150,7 @@ namespace ZenroTra.Core.Services
 				// not zero-padded, and AM/PM is English whatever the device's culture.
 				return $"{time.ToString("h:m tt", CultureInfo.InvariantCulture)}|{time.DayOfWeek.Name()}";
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				// Any failure converting to Tokyo time sends an empty value instead of breaking
 				// the payload.

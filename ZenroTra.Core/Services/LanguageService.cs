@@ -95,7 +95,7 @@ namespace ZenroTra.Core.Services
             // The rest are sorted by display name, skipping any key already placed. Example:
             // setting "fr", device "de" gives fr, de, en, then the others alphabetically.
             var other = Langs
-                .Where(v => sort.All<SupportLanguage>(r => r.LangKey != v.Key))
+                .Where(v => sort.All(r => r.LangKey != v.Key))
                 .OrderBy(v => v.Value).ToList();
             sort.AddRange(other.Select(lang => new SupportLanguage(lang)));
 
@@ -113,12 +113,10 @@ namespace ZenroTra.Core.Services
             // back to the device language.
             if (!string.IsNullOrEmpty(selectedLangKey) && Langs.ContainsKey(selectedLangKey))
             {
-                var setting = new SupportLanguage(Langs.FirstOrDefault(v => v.Key == selectedLangKey));
-                return setting;
+                return new SupportLanguage(Langs.FirstOrDefault(v => v.Key == selectedLangKey));
             }
 
-            var deviceLanguage = GetDeviceOrDefaultLanguage();
-            return deviceLanguage;
+            return GetDeviceOrDefaultLanguage();
         }
 
         private SupportLanguage GetDeviceOrDefaultLanguage()

@@ -87,7 +87,7 @@ namespace ZenroTra.Core.Services
 					{
 						await self.UpdateLiveListJson();
 					}
-					catch (Exception ex)
+					catch (Exception)
 					{
 						// A failed schedule refresh only alerts the user; playback and the
 						// metadata just set stay as they are.

@@ -24,8 +24,7 @@ namespace ZenroTra.Core.Services
                     throw new ArgumentNullException(string.Format("{0}:{1} Url:JsonDataStore.ConfigModel.Api.Program ",
                                                                   "UpdateProgramListJson", langKey));
                 }
-                var model = await Api.LoadProgramList(url);
-                return model;
+                return await Api.LoadProgramList(url);
             }
             catch (Exception)
             {
@@ -42,8 +41,7 @@ namespace ZenroTra.Core.Services
                 {
                     throw new ArgumentNullException(string.Format("{0}:{1} Url:JsonDataStore.ConfigModel.Api.EPG ", "UpdateLiveListJson", langKey));
                 }
-                var model = await Api.LoadLiveList(url);
-                return model;
+                return await Api.LoadLiveList(url);
             }
             catch (Exception)
             {
@@ -63,8 +61,7 @@ namespace ZenroTra.Core.Services
                     throw new ArgumentNullException(string.Format("{0}:{1} Url:JsonDataStore.ConfigModel.Url.LangSet ", "UpdateLangListJson", langKey));
                 }
 
-                var model = await Api.LoadLangList(url);
-                return model;
+                return await Api.LoadLangList(url);
             }
             catch (Exception)
             {
@@ -82,8 +79,7 @@ namespace ZenroTra.Core.Services
                     throw new ArgumentNullException(string.Format("{0}:{1} Url:JsonDataStore.ConfigModel.Url.LangSet ", "UpdateNewsJson", langKey));
                 }
 
-                var model = await Api.LoadNews(url);
-                return model;
+                return await Api.LoadNews(url);
             }
             catch (Exception)
             {
@@ -103,8 +99,7 @@ namespace ZenroTra.Core.Services
                     throw new ArgumentNullException(
                         string.Format("{0} Url:JsonDataStore.ConfigModel.Url.LangSet ", "UpdateNewsJson"));
                 }
-                var model = await Api.Load<NoticeModel>(url);
-                return model;
+                return await Api.Load<NoticeModel>(url);
             }
             catch (Exception)
             {

@@ -116,7 +116,7 @@ namespace ZenroTra.Core.ViewModels
             AudioPlayPauseCommand.Subscribe(async _ => { await audioService.PlayPause(); }).AddTo(_disposable);
 
             // Null until the audio service reports a language.
-            SupportLanguage = Audio.Language.ToReadOnlyReactiveProperty((SupportLanguage)null).AddTo(_disposable);
+            SupportLanguage = Audio.Language.ToReadOnlyReactiveProperty(null).AddTo(_disposable);
         }
 
         /// <summary>

@@ -106,7 +106,7 @@ namespace ZenroTra.Core.ViewModels
                                 // page can act on it.
                                 navigationService.NavigateRootTo("Common.AppTabbed", _notificationData);
                             }
-                            catch (Exception e)
+                            catch (Exception)
                             {
                                 await navigationService.DisplayAlertAsync(Strings.Network_Error_Title,
                                     Strings.Network_Error_Message_Unload, Strings.OK);

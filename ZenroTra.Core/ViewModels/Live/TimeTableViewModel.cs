@@ -116,9 +116,8 @@ namespace ZenroTra.Core.ViewModels.Live
                         await Live.UpdateLiveListJson();
                         analytics.TrackingPage(TrackingPage.TimeTable);
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
-                        _ = e;
                         await Navigation.DisplayAlertAsync(Strings.Network_Error_Title,
                         Strings.Network_Error_Message_Unload, Strings.OK);
                     }

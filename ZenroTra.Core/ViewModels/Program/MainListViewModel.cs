@@ -77,9 +77,8 @@ namespace ZenroTra.Core.ViewModels.Program
                     {
                         await Program.UpdateProgramListJson();
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
-                        _ = e;
                         await Navigation.DisplayAlertAsync(Strings.Network_Error_Title,
                         Strings.Network_Error_Message_Unload, Strings.OK);
                     }
