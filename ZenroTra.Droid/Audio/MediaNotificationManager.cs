@@ -105,7 +105,7 @@ namespace ZenroTra.Droid.Audio
             {
                 // Fixed id 2016 means each Notify replaces the previous media notification rather
                 // than adding another.
-                notificationManager?.Notify(2016, notification);
+                notificationManager?.Notify(Constants_Droid.NotificationId, notification);
             }
             else
             {

@@ -177,7 +177,7 @@ namespace ZenroTra.Droid.Audio
                 var notification = notificationManager.GetNotification();
                 if (notification != null)
                 {
-                    StartForeground(2016, notification);
+                    StartForeground(Constants_Droid.NotificationId, notification);
                 }
             }
 

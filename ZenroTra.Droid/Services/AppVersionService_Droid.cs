@@ -72,7 +72,7 @@ namespace ZenroTra.Droid.Services
                 manager.DefaultDisplay.GetMetrics(metrics);
                 // Multiples of 0.25 are formatted with two decimals (2 → "2.00"); others use
                 // invariant full precision (1.3 → "1.3").
-                return metrics.ScaledDensity % (float)0.25 != 0 ? metrics.ScaledDensity.ToString(CultureInfo.InvariantCulture) : $"{metrics.ScaledDensity:F2}";
+                return metrics.ScaledDensity % 0.25f != 0 ? metrics.ScaledDensity.ToString(CultureInfo.InvariantCulture) : $"{metrics.ScaledDensity:F2}";
             }
         }
     }

@@ -400,19 +400,19 @@ namespace ZenroTra.Droid.Services
             {
                 // Values follow PlaybackStateCompat states: buffering, fast-forward, rewind and
                 // skip states count as playing; unknown values as loading.
-                case 3:
-					case 4:
-					case 5:
-					case 9:
-					case 10:
-					case 11:
+                case PlaybackStateCompat.StatePlaying:
+					case PlaybackStateCompat.StateFastForwarding:
+					case PlaybackStateCompat.StateRewinding:
+					case PlaybackStateCompat.StateSkippingToPrevious:
+					case PlaybackStateCompat.StateSkippingToNext:
+					case PlaybackStateCompat.StateSkippingToQueueItem:
 					return AudioState.Play;
-				case 2:
+				case PlaybackStateCompat.StatePaused:
 					return AudioState.Pause;
-				case 6:
+				case PlaybackStateCompat.StateBuffering:
 					return AudioState.Play;
-				case 1:
-				case 7:
+				case PlaybackStateCompat.StateStopped:
+				case PlaybackStateCompat.StateError:
 					return AudioState.Stop;
 				default:
 					return AudioState.Load;
