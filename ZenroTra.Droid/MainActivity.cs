@@ -166,11 +166,11 @@ namespace ZenroTra.Droid
 
             IDisposable disposable = null;
 
-            Action disp = null;
+            Action deliver = null;
             // Retries itself on a 1 ms timer until the window has focus and the app exists, so the
             // notification data is delivered only once the Forms app can act on it; each retry
             // disposes the previous timer first.
-            disp = () =>
+            deliver = () =>
             {
                 disposable?.Dispose();
 
@@ -187,12 +187,12 @@ namespace ZenroTra.Droid
                             .Subscribe(_ =>
                             {
                                 // Runs on the timer's thread, not the UI thread.
-                                disp();
+                                deliver();
                             });
                 }
             };
 
-            disp();
+            deliver();
 
             // Deep links are sent straight away, unlike notification data, which waits for window
             // focus.

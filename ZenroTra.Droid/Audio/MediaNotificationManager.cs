@@ -41,10 +41,10 @@ namespace ZenroTra.Droid.Audio
             // action each time, so the last generated action is the one it carries.
             _intent = new Intent(_applicationContext, typeof(MediaServise));
 
-            var pendingIntentIntent = _applicationContext.PackageManager.GetLaunchIntentForPackage(_applicationContext.PackageName);
+            var launchIntent = _applicationContext.PackageManager.GetLaunchIntentForPackage(_applicationContext.PackageName);
             // Tapping the notification body relaunches the app's launcher activity; UpdateCurrent
             // lets a later call replace the extras of the same pending intent.
-            _pendingIntent = PendingIntent.GetActivity(_applicationContext, 0, pendingIntentIntent, PendingIntentFlags.UpdateCurrent);
+            _pendingIntent = PendingIntent.GetActivity(_applicationContext, 0, launchIntent, PendingIntentFlags.UpdateCurrent);
         }
 
         public void StartNotification(Media media, bool mediaIsPlaying = true)
@@ -173,7 +173,7 @@ namespace ZenroTra.Droid.Audio
                 }
             }
 
-            var action_state2_bitmap = Resource.Drawable.cover_stop;
+            var largeIcon = Resource.Drawable.cover_stop;
 
             var channel_id = "audio";
             var notification = new NotificationCompat.Builder(context, channel_id)
@@ -182,7 +182,7 @@ namespace ZenroTra.Droid.Audio
             {
                 notification.SetSmallIcon(smallIcon);
             }
-            var bmp = BitmapFactory.DecodeResource(_applicationContext.Resources, action_state2_bitmap);
+            var bmp = BitmapFactory.DecodeResource(_applicationContext.Resources, largeIcon);
             notification.SetLargeIcon(bmp);
 
             notification.SetContentIntent(pendingIntent)

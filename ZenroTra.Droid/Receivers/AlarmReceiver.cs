@@ -167,14 +167,14 @@ namespace ZenroTra.Droid.Receivers
                     audio.SubTitle.Value = notificationData.SubTitle;
                     audio.Kind.Value = AudioKind.Live;
                     // A language key the app does not support falls back to English.
-                    var supporttlang = language.SupportOrDefaultEnglish(notificationData.LangKey);
-                    audio.Language.Value = supporttlang;
+                    var supportLanguage = language.SupportOrDefaultEnglish(notificationData.LangKey);
+                    audio.Language.Value = supportLanguage;
                     audio.EndDateTime = notificationData.EndDateTime;
 
                     var programId = notificationData?.ProgramId ?? "";
                     // Tracking context has five semicolon-separated parts: source id, program id
                     // (empty when none), stream name, "NotSpecified" and language key.
-                    var contextData = $"{supporttlang.ToTracking().SourceId()};{programId};RADIO JAPAN Live Streaming;NotSpecified;{supporttlang.LangKey}";
+                    var contextData = $"{supportLanguage.ToTracking().SourceId()};{programId};RADIO JAPAN Live Streaming;NotSpecified;{supportLanguage.LangKey}";
                     await audio.Play(notificationData.Url, contextData);
                 }
             }
@@ -230,13 +230,13 @@ namespace ZenroTra.Droid.Receivers
             if (sdkInt >= (int)BuildVersionCodes.O)
             {
                 // Notification Channel 作成
-                var channel1 = manager?.GetNotificationChannel("default");
+                var channel = manager?.GetNotificationChannel("default");
                 // The "default" channel is created once on Android 8.0 and later. The builder
                 // below posts to the same id, so the two must match.
-                if (channel1 == null)
+                if (channel == null)
                 {
-                    var mChannel = new NotificationChannel("default", Android.App.Application.Context.GetString(Resource.String.ApplicationName), NotificationImportance.Default);
-                    manager?.CreateNotificationChannel(mChannel);
+                    var newChannel = new NotificationChannel("default", Android.App.Application.Context.GetString(Resource.String.ApplicationName), NotificationImportance.Default);
+                    manager?.CreateNotificationChannel(newChannel);
                 }
             }
 

@@ -44,8 +44,8 @@ namespace ZenroTra.Droid.Receivers
 
             // The action goes to MediaServise by an explicit intent: from Android 5.0 on a service
             // intent that names no component throws.
-            var binding = new Intent(context, typeof(MediaServise)).SetAction(action);
-            context.StartService(binding);
+            var serviceIntent = new Intent(context, typeof(MediaServise)).SetAction(action);
+            context.StartService(serviceIntent);
         }
     }
 }

@@ -32,8 +32,8 @@ namespace ZenroTra.Droid.Receivers
             // DBの登録処理(本データ)、アプリのデータベース利用するのでりロードで呼び出し
             try
             {
-                var _notificationservice = AppContainer.Container.Resolve<INotificationService>();
-                await _notificationservice.ReregistNotification();
+                var notificationService = AppContainer.Container.Resolve<INotificationService>();
+                await notificationService.ReregistNotification();
             }
             catch
             {

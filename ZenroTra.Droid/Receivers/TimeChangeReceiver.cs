@@ -24,19 +24,19 @@ namespace ZenroTra.Droid.Receivers
         // after OnReceive has returned.
         public override async void OnReceive(Context context, Intent intent)
         {
-            // 1 marks that re-registration threw, despite the variable name.
-            var isReregisterSuccess = 0;
+            // 1 marks that re-registration threw.
+            var reregisterFailed = 0;
             try
             {
                 await AppContainer.Container.Resolve<INotificationService>().ReregistNotification();
             }
             catch
             {
-                isReregisterSuccess = 1;
+                reregisterFailed = 1;
             }
                         
             // Fallback: rebuilds alarms straight from the stored notification file.
-            if (isReregisterSuccess == 1)
+            if (reregisterFailed == 1)
             {
                 Log.Info("ZENROTRA", "Alaram Add Start.");
                 var alarmService = new AlarmService_Droid();

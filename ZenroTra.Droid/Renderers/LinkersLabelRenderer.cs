@@ -37,7 +37,7 @@ namespace ZenroTra.Droid.Renderers
                     new AnonymousClickableSpan()
                     {
                         LinkColor = linkersLabel.LinkColor.ToAndroid(),
-                        ONClickAction = view =>
+                        OnClickAction = view =>
                         {
                             linkersLabel.Command?.Execute(match.Groups["href"].Value);
                         }
@@ -54,7 +54,7 @@ namespace ZenroTra.Droid.Renderers
                     new AnonymousClickableSpan()
                     {
                         LinkColor = linkersLabel.LinkColor.ToAndroid(),
-                        ONClickAction = view =>
+                        OnClickAction = view =>
                         {
                             linkersLabel.Command?.Execute(match.Value);
                         }
@@ -72,13 +72,13 @@ namespace ZenroTra.Droid.Renderers
 
         private class AnonymousClickableSpan : ClickableSpan
         {
-            public Action<View> ONClickAction { get; set; }
+            public Action<View> OnClickAction { get; set; }
 
             public Android.Graphics.Color LinkColor { get; set; }
 
             public override void OnClick(View widget)
             {
-                ONClickAction?.Invoke(widget);
+                OnClickAction?.Invoke(widget);
             }
 
             public override void UpdateDrawState(TextPaint ds)

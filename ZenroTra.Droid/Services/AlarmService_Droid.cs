@@ -21,7 +21,7 @@ namespace ZenroTra.Droid.Services
 
             // The alarm fires three minutes before start; the result is converted to local time
             // and expressed again as an offset from the base date.
-            TimeSpan milliseconds = Core.Constants.BaseDateTime.AddMilliseconds(startTime - Core.Constants.ThreeMinutesInMillis).ToLocalTime() - Core.Constants.BaseDateTime;
+            TimeSpan triggerTime = Core.Constants.BaseDateTime.AddMilliseconds(startTime - Core.Constants.ThreeMinutesInMillis).ToLocalTime() - Core.Constants.BaseDateTime;
 
             Intent intent = new Intent(Application.Context, typeof(ZenroTra.Droid.Receivers.AlarmReceiver));
             intent.PutExtra("intentExtraLangKey", notificationData.LangKey);
@@ -47,12 +47,12 @@ namespace ZenroTra.Droid.Services
 
             if (intSdkVersion < (int)Android.OS.BuildVersionCodes.Kitkat)
             {
-                alarmManager?.Set(AlarmType.RtcWakeup, (long)milliseconds.TotalMilliseconds, pendingIntent);
+                alarmManager?.Set(AlarmType.RtcWakeup, (long)triggerTime.TotalMilliseconds, pendingIntent);
             }
             else
             {
                 // バッテリー消費対策のため10秒間の猶予をもたせて発火させる
-                alarmManager?.SetWindow(AlarmType.RtcWakeup, (long)milliseconds.TotalMilliseconds, windowLengthMillis, pendingIntent);
+                alarmManager?.SetWindow(AlarmType.RtcWakeup, (long)triggerTime.TotalMilliseconds, windowLengthMillis, pendingIntent);
             }
 
         }

@@ -60,7 +60,7 @@ namespace ZenroTra.Droid.Services
             var adobeAnalyticsPluginConfig = new AdobeAnalyticsPluginConfig { Channel = contentId };
             _adobeAnalyticsPlugin.Configure(adobeAnalyticsPluginConfig);
 
-            var adobeHeartbeatPPluginConfig = new AdobeHeartbeatPluginConfig(HeartbeatsServer, PublisherName)
+            var adobeHeartbeatPluginConfig = new AdobeHeartbeatPluginConfig(HeartbeatsServer, PublisherName)
             {
                 Sdk = $"Video heartbeat SDK for Android Version {Com.Adobe.Primetime.VA.Version.GetVersion()}",
                 Ssl = true,
@@ -68,7 +68,7 @@ namespace ZenroTra.Droid.Services
             var adobeHeartbeatPluginDelegate = new AdobeHeartbeatPluginDelegate();
             _adobeHeartbeatPlugin = new AdobeHeartbeatPlugin(adobeHeartbeatPluginDelegate);
 
-            _adobeHeartbeatPlugin.Configure(adobeHeartbeatPPluginConfig);
+            _adobeHeartbeatPlugin.Configure(adobeHeartbeatPluginConfig);
             var heartbeatConfig = new HeartbeatConfig();
 
             // The three plugins must already be configured; the heartbeat is configured only after

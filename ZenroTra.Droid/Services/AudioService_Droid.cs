@@ -90,9 +90,9 @@ namespace ZenroTra.Droid.Services
             // calls wait in BinderReady.
             applicationContext.BindService(_mediaPlayerServiceIntent, _mediaPlayerServiceConnection, Bind.AutoCreate);
 
-            SessionManager.OnStatusChanged += (object sender, int i) =>
+            SessionManager.OnStatusChanged += (object sender, int state) =>
             {
-                this.State.Value = GetStatusByCompatValue(i);
+                this.State.Value = GetStatusByCompatValue(state);
             };
             SessionManager.OnNotificationActionFired += HandleNotificationActions;
 
@@ -299,10 +299,10 @@ namespace ZenroTra.Droid.Services
             {
                 // Handler is created on the main thread so posted ticks run there and can update
                 // bound properties.
-                var mainLooper = new Handler();
-                var r = new Java.Lang.Runnable(() =>
+                var mainHandler = new Handler();
+                var poll = new Java.Lang.Runnable(() =>
                 {
-                    mainLooper.Post(OnPlaying);
+                    mainHandler.Post(OnPlaying);
                 });
                 if (_executorService.IsShutdown == false)
                 {
@@ -310,7 +310,7 @@ namespace ZenroTra.Droid.Services
                     // future is cancelled here, as a second PLAY may have queued its start before
                     // this one ran.
                     this.CancelPlayingHandler();
-                    _scheduledFuture = _executorService.ScheduleAtFixedRate(r, 1, 500, TimeUnit.Milliseconds);
+                    _scheduledFuture = _executorService.ScheduleAtFixedRate(poll, 1, 500, TimeUnit.Milliseconds);
                 }
             });
         }
