@@ -25,7 +25,7 @@ namespace ZenroTra.Forms
         public static float IPhoneXSafeAreaBottom { get; set; }
         readonly NotificationData _notificationData;
         readonly ReactiveProperty<bool> launchFinished = new ReactiveProperty<bool>(false, ReactivePropertyMode.DistinctUntilChanged | ReactivePropertyMode.RaiseLatestValueOnSubscribe);
-        IDisposable launchFinisedDisposable;
+        IDisposable launchFinishedDisposable;
 
         public App(AppSetup setup, NotificationData notificationData = null)
         {
@@ -175,8 +175,8 @@ namespace ZenroTra.Forms
                 }
             }
 
-            launchFinisedDisposable?.Dispose();
-            launchFinisedDisposable = launchFinished.DistinctUntilChanged().Where(x => x).Where(_ => CheckFinishedSettings()).SubscribeOnUIDispatcher().Subscribe(async x =>
+            launchFinishedDisposable?.Dispose();
+            launchFinishedDisposable = launchFinished.DistinctUntilChanged().Where(x => x).Where(_ => CheckFinishedSettings()).SubscribeOnUIDispatcher().Subscribe(async x =>
             {
                 try {
                     var naviService = AppContainer.Container.Resolve<INavigationService>();
@@ -195,8 +195,8 @@ namespace ZenroTra.Forms
                     // ここでキャッチするエラーは、ライブ再生のdeplink時にネットワークエラーが起こった場合に呼ばれるが、その場合は特に何もしないでいい
                 }
 
-                launchFinisedDisposable?.Dispose();
-                launchFinisedDisposable = null;
+                launchFinishedDisposable?.Dispose();
+                launchFinishedDisposable = null;
             });
 
             return;
@@ -208,9 +208,9 @@ namespace ZenroTra.Forms
             if ((appTabbedPage = (MainPage as NavigationPage)?.RootPage as AppTabbedPage) == null) return;
             foreach (var child in appTabbedPage.Children.ToList())
             {
-                if (child is WebPage webp)
+                if (child is WebPage webPage)
                 {
-                    webp.AppWebView?.RefreshCommand?.Invoke();
+                    webPage.AppWebView?.RefreshCommand?.Invoke();
                 }
             }
         }

@@ -18,13 +18,13 @@ namespace ZenroTra.Forms.Services
         {
             var date = Constants.BaseDateTime;
             date = date.AddMilliseconds(alarmTime);
-            var utcDate = date.ToLocalTime();
+            var localDate = date.ToLocalTime();
             var now = DateTimeOffset.Now;
-            TimeSpan t = utcDate - now.ToLocalTime();
+            TimeSpan delay = localDate - now.ToLocalTime();
             
             // The timer runs once, because UpdateEpg returns false. The callback runs on the UI
             // thread.
-            Device.StartTimer(TimeSpan.FromSeconds(t.TotalSeconds), UpdateEpg);
+            Device.StartTimer(TimeSpan.FromSeconds(delay.TotalSeconds), UpdateEpg);
            
         }
 

@@ -95,8 +95,8 @@ namespace ZenroTra.Forms.Views.Program
                     {
                         Source = thumnail.OriginThumbnail,
                         HorizontalOptions = LayoutOptions.FillAndExpand,
-                        LoadingPlaceholder = (ImageSource)"img_black_logo.png",
-                        ErrorPlaceholder = (ImageSource)"img_black_logo.png",
+                        LoadingPlaceholder = "img_black_logo.png",
+                        ErrorPlaceholder = "img_black_logo.png",
                     });
 
                     // A null or empty caption adds no label, so the row holds only the image.
